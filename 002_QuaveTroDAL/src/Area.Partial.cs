@@ -1,0 +1,6 @@
+namespace QuaveTro.DAL
+{
+    public partial class Area
+    {
+    }
+}
