@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Linq.Expressions;
-using QuaveTro.ApiClient.TaoBaoApi;
 using QuaveTro.Common;
 
 namespace QuaveTro.DAL

@@ -1,14 +1,17 @@
 using System.Data.EntityClient;
-using Data.DBContent;
 using System.Data.Common;
 using System.Data.Common.CommandTrees;
 using QuaveTro.Common;
 using System.Windows.Forms;
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
 namespace QuaveTro.DAL
 {
     public class DBProvider
     {
-        private static string connection = string.Format("metadata=res://*/tools.csdl|res://*/tools.ssdl|res://*/tools.msl;provider=System.Data.SQLite;provider connection string='data source={0}\\data\\{1};Password=DB_PASSWORD_PLACEHOLDER';", Application.StartupPath, "tools.tl");
+        private static string connection = string.Format("metadata=res://*/tools.csdl|res://*/tools.ssdl|res://*/tools.msl;provider=System.Data.SQLite;provider connection string='data source={0}';", Path.Combine(Application.StartupPath, "data", "tools.tl"));
         private static readonly object lockObj = new object();
         private static ToolsEntities _instance = null;
 
@@ -24,12 +27,35 @@ namespace QuaveTro.DAL
                     {
                         if (_instance == null)
                         {
+                            Prepare();
                             _instance = new ToolsEntities(connection);
 
                         }
                     }
                 }
                 return _instance;
+            }
+        }
+
+        /// <summary>
+        /// Lets Mono's System.Data.Entity find its schema resources in edm\System.Data.Entity.dll, and creates
+        /// the data file from tools.sql when it is missing.
+        /// </summary>
+        private static void Prepare()
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                AppDomain.CurrentDomain.ResourceResolve += (sender, e) => e.Name.StartsWith("System.Data.Resources.") ? Assembly.ReflectionOnlyLoadFrom(Path.Combine(Application.StartupPath, "edm", "System.Data.Entity.dll")) : null;
+            string file = Path.Combine(Application.StartupPath, "data", "tools.tl");
+            if (!File.Exists(file))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                using (StreamReader reader = new StreamReader(typeof(DBProvider).Assembly.GetManifestResourceStream("tools.sql")))
+                using (SQLiteConnection db = new SQLiteConnection("data source=" + file))
+                using (SQLiteCommand command = new SQLiteCommand(reader.ReadToEnd(), db))
+                {
+                    db.Open();
+                    command.ExecuteNonQuery();
+                }
             }
         }
     }

@@ -1009,7 +1009,7 @@ namespace QuaveTro.DAL
         {
             get;
             set;
-        }
+        } = new global::System.Collections.Generic.List<TaoBaoSkuInfo>();
     
         #endregion
     }

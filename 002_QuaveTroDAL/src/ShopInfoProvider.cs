@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using QuaveTro.ApiClient.TaoBaoApi;
 using QuaveTro.Common;
 
 namespace QuaveTro.DAL

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QuaveTro.ApiClient.Entitys;
 using QuaveTro.Common;
 
 namespace QuaveTro.DAL

@@ -5,6 +5,8 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
+[assembly: EdmSchemaAttribute()]
+
 namespace QuaveTro.DAL
 {
     public partial class ToolsEntities : ObjectContext
