@@ -106,7 +106,7 @@ namespace QuaveTro.Main
         /// <summary>
         /// Offline editing constructor. The goods are edited in place and saved through DBProvider.
         /// </summary>
-        public FormBatchEdit(List<Good> goods, BatchEditOption batchEditOption, EditType editType) : this(batchEditOption, editType)
+        public FormBatchEdit(List<Good> goods, BatchEditOption batchEditOption, EditType editType = EditType.离线编辑宝贝) : this(batchEditOption, editType)
         {
             this.goodsList = goods;
         }

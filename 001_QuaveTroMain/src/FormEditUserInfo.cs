@@ -330,7 +330,7 @@ namespace QuaveTro.Main
 
                 }
             }
-            if ((e.Url.AbsoluteUri).ToLower().StartsWith("http://web2-spirit-fast.vendor.example/callbackaddress.php"))
+            if ((e.Url.AbsoluteUri).ToLower().StartsWith(UrlAddress.TaoBaoLoginCallBackUrl.ToLower()))
             {
                 QuaveTro.Common.AppLog.WriteLog("\r\n比较成功:" + (e.Url.AbsoluteUri).ToLower() + " 和 " + UrlAddress.TaoBaoLoginCallBackUrl.ToLower(), "");
                 QuaveTro.Common.AppLog.WriteLog("\r\n调试结果是有callbackAddress:" + ((e.Url.AbsoluteUri).ToLower().Contains("callbackAddress".ToLower())).ToString(), "");

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using QuaveTro.DAL;
 using DevExpress.XtraEditors.Repository;
-using QuaveTro.polymorphic;
 using QuaveTro.Common;
 using DevExpress.XtraTreeList.Columns;
 using QuaveTro.ApiClient.BeldeVanApi;
@@ -22,15 +21,11 @@ using Top.Api.Domain;
 using QuaveTro.ApiClient.BeldeVanApi.Domain;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
-using QuaveTro.Utils;
 
 namespace QuaveTro.Main
 {
     public partial class FromShopGoods : XtraUserControl
     {
-        public static List<Postage> postageList;
-        public static List<SellerCat> sellerCatList;
-
         public TaoBaoItem GetFromItem(Item item)
         {
             TaoBaoItem taobaoItem = new TaoBaoItem {
@@ -42,7 +37,7 @@ namespace QuaveTro.Main
                 edit_flag = item.EditFlag,
                 ems_fee = item.EmsFee,
                 express_fee = item.ExpressFee,
-                has_showcase = new bool?(item.HasShowcase),
+                has_showcase = item.HasShowcase,
                 freight_payer = item.FreightPayer,
                 list_time = item.ListTime,
                 num = item.Num,
@@ -152,11 +147,14 @@ namespace QuaveTro.Main
             req.EndTime = currTime;
             var packageList = apiClient.DoExecute<PackageListInfo>(req, "1.2");
             // A fresh package list is requested for the span from the last download time until
-            // now, but only the re-login check reads the reply; the list below comes from local
-            // storage.
+            // now and stored locally; the list below comes from local storage.
             if (FormBase.CheckReLogin(packageList))
             {
                 return;
+            }
+            if (packageList != null && packageList.Result == "success" && packageInfo.Add(packageList.Packages, int.Parse(currentUser.SupplierId)))
+            {
+                IniHelper.WriteToIni("downPackgeTime", "downTime", currTime);
             }
 
             new PackageInfoProvider();
@@ -307,7 +305,11 @@ namespace QuaveTro.Main
                 try
                 {
                     client = new ApiClient.BeldeVanApi.ApiClient();
-                    client.DoExecute(whReq, "1.2");
+                    foreach (PackageGood packageGood in client.DoExecute(whReq, "1.2").Goods)
+                    {
+                        DBProvider.Instance.Goods.AddObject(GetFromPackageGood(packageGood, whReq.PackageId));
+                    }
+                    DBProvider.Instance.SaveChanges();
                 }
                 catch (Exception)
                 {
@@ -317,6 +319,39 @@ namespace QuaveTro.Main
             }
 
 
+        }
+
+        public Good GetFromPackageGood(PackageGood good, int packageId)
+        {
+            return new Good
+            {
+                outer_id = good.outer_id,
+                title = good.title,
+                price = good.price,
+                member_price = good.member_price,
+                num = good.num,
+                seller_cids = good.seller_cids,
+                type = good.type,
+                stuff_status = good.stuff_status,
+                list_time = good.list_time,
+                desc = good.desc,
+                props = good.props,
+                image = good.image,
+                cid = good.cid,
+                freight_payer = good.freight_payer,
+                approve_status = good.approve_status,
+                location_state = good.location_state,
+                location_city = good.location_city,
+                post_fee = good.post_fee,
+                express_fee = good.express_fee,
+                ems_fee = good.ems_fee,
+                sale_props = good.sale_props,
+                property_alias = good.property_alias,
+                input_pids = good.input_pids,
+                input_str = good.input_str,
+                package_id = packageId,
+                delete_flag = 0
+            };
         }
 
         private void btnUpLoad_Click(object sender, EventArgs e)

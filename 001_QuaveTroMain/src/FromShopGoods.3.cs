@@ -8,7 +8,7 @@ using DevExpress.XtraTreeList.Nodes;
 using QuaveTro.ApiClient.ShopExApi;
 using QuaveTro.ApiClient.ShopExApi.Domain;
 using QuaveTro.ApiClient.ShopExApi.Request;
-using QuaveTro.Auto;
+using QuaveTro.ApiClient.BeldeVanApi.Domain;
 using QuaveTro.Common;
 using QuaveTro.DAL;
 using Top.Api.Domain;
@@ -18,8 +18,6 @@ namespace QuaveTro.Main
 {
     public partial class FromShopGoods : DevExpress.XtraEditors.XtraUserControl
     {
-        public static List<Postage> postageList;
-        private static string deleteNumIids;
 
         #region 线上宝贝相关操作
         #region 显示在仓库、显示橱窗等菜单事件

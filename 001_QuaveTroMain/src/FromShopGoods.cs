@@ -11,7 +11,6 @@ using Top.Api;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Data;
-using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors.Repository;
 
 namespace QuaveTro.Main
@@ -33,11 +32,6 @@ namespace QuaveTro.Main
         /// </summary>
         long itemCount = 0;
 
-        //获取淘宝邮费模板
-        public static List<Postage> postageList;
-
-        //店铺分类
-        public static List<SellerCat> sellerCatList;
 
         #region 仓库中的商品
 

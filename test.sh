@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Installs what a new machine lacks, builds the solution, starts the stand-in server,
+# runs the tests under Xvfb and prints "N passed, N failed" last.
+set -eo pipefail
+cd "$(dirname "$0")"
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
+    apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb
+fi
+dotnet build QuaveTro.sln -nologo -v q
+out=tests/QuaveTro.Tests/bin/Debug/net48
+rm -rf "$out/data" "$out/log" "$out"/*.ini
+mono stubs/StandInServer/bin/Debug/net48/StandInServer.exe 8765 &
+server=$!
+trap 'kill $server' EXIT
+sleep 2
+cd "$out"
+MONO_IOMAP=all xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    QuaveTro.Tests.dll -noshadow -xml r.xml || true
+summary=$(grep -o '<assembly [^>]*' r.xml | sed -E 's/.*passed="([0-9]+)" failed="([0-9]+)".*/\1 passed, \2 failed/')
+echo "$summary"
+[[ "$summary" =~ ^[1-9][0-9]*\ passed,\ 0\ failed$ ]]
