@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 dotnet build QuaveTro.sln -nologo -v q
 mono stubs/StandInServer/bin/Debug/net48/StandInServer.exe 8765 &
 server=$!
-trap 'kill $server' EXIT
+trap 'kill $server 2>/dev/null || true' EXIT
 sleep 2
 cd 001_QuaveTroMain/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then

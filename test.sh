@@ -11,11 +11,12 @@ out=tests/QuaveTro.Tests/bin/Debug/net48
 rm -rf "$out/data" "$out/log" "$out"/*.ini
 mono stubs/StandInServer/bin/Debug/net48/StandInServer.exe 8765 &
 server=$!
-trap 'kill $server' EXIT
+trap 'kill $server 2>/dev/null || true' EXIT
 sleep 2
+# The runner sits beside the tests, so that Application.StartupPath (data/, edm/) is the test folder.
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$out"/
 cd "$out"
-MONO_IOMAP=all xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    QuaveTro.Tests.dll -noshadow -xml r.xml || true
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe QuaveTro.Tests.dll -noshadow -xml r.xml || true
 summary=$(grep -o '<assembly [^>]*' r.xml | sed -E 's/.*passed="([0-9]+)" failed="([0-9]+)".*/\1 passed, \2 failed/')
 echo "$summary"
 [[ "$summary" =~ ^[1-9][0-9]*\ passed,\ 0\ failed$ ]]
