@@ -202,7 +202,7 @@ namespace QuaveTro.Main
             foreach (var item in yearList.ToList())
             {
                 var child = treeListStock.AppendNode(new object[]{ item.month }, rootNode.Id);
-                var lisfOfYear = from mm in packgeList
+                var lisfOfYear = from mm in packgeList.AsEnumerable()
                                  where mm.month == item.month
                                  select new {mm.fileName,package_id = mm.package_id.Value.ToString()};
                 foreach (var package in lisfOfYear.ToList())
