@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json.Linq;
 using QuaveTro.ApiClient.BeldeVanApi.Domain;
@@ -29,16 +28,6 @@ namespace QuaveTro.Tests
 
         public StartAndLoginTests()
         {
-            // Under Mono the first EF metadata load empties the test domain's appSettings (the program's own exe keeps them).
-            object context = DBProvider.Instance;
-            NameValueCollection settings = AppSettings();
-            if (string.IsNullOrEmpty(settings["BeldeVanApiUrl"]))
-            {
-                XmlDocument config = new XmlDocument();
-                config.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-                foreach (XmlElement add in config.SelectNodes("/configuration/appSettings/add"))
-                    settings[add.GetAttribute("key")] = add.GetAttribute("value");
-            }
             FormBase.CurrentUser = null;
             FormBase.CurrentTaobaoUserInfo = null;
         }
@@ -59,10 +48,17 @@ namespace QuaveTro.Tests
             IniHelper.WriteToIni(section, key, value);
         }
 
-        static NameValueCollection AppSettings()
+        /// <summary>While On, the vendor API's requests go to a port where nothing listens.</summary>
+        class ServerDown : IWebRequestCreate
         {
-            Type manager = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
-            return (NameValueCollection)manager.GetProperty("AppSettings").GetValue(null);
+            public static bool On;
+
+            static readonly IWebRequestCreate Http = (IWebRequestCreate)Activator.CreateInstance(typeof(HttpWebRequest).Assembly.GetType("System.Net.HttpRequestCreator"), true);
+
+            public WebRequest Create(Uri uri)
+            {
+                return Http.Create(On ? new Uri("http://127.0.0.1:9/api") : uri);
+            }
         }
 
         /// <summary>Runs action answering every modal form: message boxes are closed (their text recorded), other forms are recorded by title and handed to answer.</summary>
@@ -225,21 +221,20 @@ namespace QuaveTro.Tests
         [InlineData(Email, Password, true, "登录超时，稍后请重新登录")]
         public void SignIn_Refused_ShowsMessageAndSavesNothing(string email, string password, bool serverDown, string message)
         {
-            NameValueCollection settings = AppSettings();
-            string api = settings["BeldeVanApiUrl"];
+            WebRequest.RegisterPrefix(UrlAddress.BeldeVanApiUrl, new ServerDown());
             DateTime? before = Row(email)?.LastLoginTime;
             using (Login login = ShowLogin())
             {
                 Fill(login, email, password);
                 if (serverDown)
-                    settings["BeldeVanApiUrl"] = "http://127.0.0.1:9/api";
+                    ServerDown.On = true;
                 try
                 {
                     Assert.Equal(new[] { message }, Click(login));
                 }
                 finally
                 {
-                    settings["BeldeVanApiUrl"] = api;
+                    ServerDown.On = false;
                 }
                 Assert.Equal(DialogResult.None, login.DialogResult);
                 Assert.Equal("登 录", Field<SimpleButton>(login, "btn_Login").Text);
