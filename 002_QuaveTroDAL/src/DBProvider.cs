@@ -11,7 +11,9 @@ namespace QuaveTro.DAL
 {
     public class DBProvider
     {
-        private static string connection = string.Format("metadata=res://*/tools.csdl|res://*/tools.ssdl|res://*/tools.msl;provider=System.Data.SQLite;provider connection string='data source={0}';", Path.Combine(Application.StartupPath, "data", "tools.tl"));
+        // The model's assembly is named: with res://*/ Mono's EF looks for ASP.NET, whose start-up replaces the
+        // program's configuration system, so appSettings (every service URL) read empty after the first context.
+        private static string connection = string.Format("metadata=res://QuaveTro.DAL/tools.csdl|res://QuaveTro.DAL/tools.ssdl|res://QuaveTro.DAL/tools.msl;provider=System.Data.SQLite;provider connection string='data source={0}';", Path.Combine(Application.StartupPath, "data", "tools.tl"));
         private static readonly object lockObj = new object();
         private static ToolsEntities _instance = null;
 
