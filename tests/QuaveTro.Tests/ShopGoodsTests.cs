@@ -49,14 +49,14 @@ namespace QuaveTro.Tests
 
         public static void Click(Form f, string handler) { Call(f, handler, f, EventArgs.Empty); }
 
-        /// <summary>Runs action, answers each message box with answer (OK by default) and returns the texts shown.</summary>
-        public static List<string> Boxes(Action action, DialogResult answer = DialogResult.OK)
+        /// <summary>Runs action, answers OK to each modal form it opens and returns their texts (a form's type name).</summary>
+        public static List<string> Boxes(Action action)
         {
             var texts = new List<string>();
             WithDialogs<Form>(action, f =>
             {
                 texts.Add(Text(f));
-                f.DialogResult = answer;
+                f.DialogResult = DialogResult.OK;
             });
             return texts;
         }
@@ -128,10 +128,14 @@ namespace QuaveTro.Tests
             return JObject.Parse(File.ReadAllText(Path.Combine(ProgramDir, "..", "..", "..", "..", "..", "stubs", "StandInServer", "data", file)));
         }
 
-        /// <summary>A package of the demo supplier with goods (id, title, delete_flag); returns its id.</summary>
+        /// <summary>
+        /// A package of the demo supplier with goods "outer_id|title[|delete_flag]"; returns its id. Earlier tests'
+        /// packages go, so the package list stays short.
+        /// </summary>
         public static int Package(string file, params string[] goods)
         {
             DBProvider.Instance.Packages.Count();
+            Sql("delete from Package where month = '2099年1月'");
             int id = Rnd.Next(100000000, int.MaxValue);
             Sql(string.Format("insert into Package (package_id, package_name, create_time, supplier_id, status, fileName, month) values ({0}, 'p', '2099-01-01 00:00:00', 101, 0, '{1}', '2099年1月')", id, file));
             foreach (string good in goods)
@@ -206,7 +210,7 @@ namespace QuaveTro.Tests
             {
                 item.CheckState = cids.Contains((string)item.Value) ? CheckState.Checked : CheckState.Unchecked;
             }
-            Click(f, "btn_ok_Click");
+            Sg.Click(f, "btn_ok_Click");
         }
 
         /// <summary>"下载更新", confirming the overwrite prompt.</summary>
@@ -222,7 +226,7 @@ namespace QuaveTro.Tests
             {
                 if (F<SimpleButton>(f, "btn_ok").Enabled)
                 {
-                    Click(f, "btn_ok_Click");
+                    Sg.Click(f, "btn_ok_Click");
                 }
             });
         }
@@ -402,7 +406,7 @@ namespace QuaveTro.Tests
                     {
                         Sg.F<TextEdit>(f, "txt_keywords").Text = "找" + u;
                         Sg.F<ComboBoxEdit>(f, "cmb_category").SelectedIndex = category;
-                        Click(f, "btn_search_Click");
+                        Sg.Click(f, "btn_search_Click");
                     }));
                     Assert.Equal(new[] { u + found }, Sg.Goods(shop).Select(g => g.outer_id));
                 }
@@ -436,7 +440,7 @@ namespace QuaveTro.Tests
 
         static List<long> OnServer(bool onSale)
         {
-            var client = new Top.Api.DefaultTopClient(UrlAddress.TaoBaoTopApiUrl, "21000001", "");
+            var client = new Top.Api.DefaultTopClient(UrlAddress.TaoBaoTopApiUrl, FormBase.CurrentTaobaoUserInfo.AppKey.ApiKey, "");
             string session = FormBase.CurrentTaobaoUserInfo.UserInfo.Session;
             return (onSale ? client.Execute(new Top.Api.Request.ItemsOnsaleGetRequest { Fields = "num_iid", PageSize = 200 }, session).Items
                 : client.Execute(new Top.Api.Request.ItemsInventoryGetRequest { Fields = "num_iid", PageSize = 200 }, session).Items).Select(i => i.NumIid).ToList();
@@ -507,7 +511,7 @@ namespace QuaveTro.Tests
         [InlineData(2, "1", "btn_min_Click", "123.45", "0")]
         [InlineData(2, "", "btn_close_Click", "100.00", "1")]
         [InlineData(0, "1", null, "123.45", "1")]
-        public void PriceEditOfAnItemWithSkusFollowsThePriceReminder(int skus, string remind, string answer, string saved, string remindAfter)
+        public void PriceEditFollowsThePriceReminderForItemsWithSkus(int skus, string remind, string answer, string saved, string remindAfter)
         {
             long id = Sg.Item("改价" + Sg.Uid(), skus: skus);
             IniHelper.SetEditPriceRemind(remind);
@@ -517,7 +521,7 @@ namespace QuaveTro.Tests
                 Sg.Dialogs<QuaveTro.Main.FormClosing>(() => Sg.F<GridView>(shop, "gridViewOnLine").SetRowCellValue(Sg.Row(shop, id), "PriceDec", 123.45m), f =>
                 {
                     titles.Add(f.Text + "|" + Sg.F<SimpleButton>(f, "btn_min").Text + "|" + Sg.F<SimpleButton>(f, "btn_close").Text);
-                    if (answer == null) f.DialogResult = DialogResult.Cancel; else Click(f, answer);
+                    if (answer == null) f.DialogResult = DialogResult.Cancel; else Sg.Click(f, answer);
                 });
                 Item item = Sg.Items(shop)[Sg.Row(shop, id)];
                 if (answer != null)
@@ -617,7 +621,7 @@ namespace QuaveTro.Tests
                     {
                         Sg.F<TextEdit>(f, "txt_keywords").Text = keyword == "" ? " " : keyword + u;
                         Sg.F<ComboBoxEdit>(f, "cmb_category").SelectedIndex = category;
-                        Click(f, "btn_search_Click");
+                        Sg.Click(f, "btn_search_Click");
                     });
                 }
                 if (found == null)
@@ -639,14 +643,7 @@ namespace QuaveTro.Tests
             {
                 Assert.Empty(Sg.Boxes(() => Sg.Bar(shop, "barUpdateCostOnLine_ItemClick", "barUpdateCostOnLine")));
                 FormBase.CurrentUser.UserInfo.Session = "expired";
-                var shown = new List<string>();
-                WithDialogs<Form>(() => Sg.Bar(shop, "barUpdateCostOnLine_ItemClick", "barUpdateCostOnLine"), f =>
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    shown.Add(text == null ? f.GetType().Name : (string)text.GetValue(f));
-                    f.DialogResult = DialogResult.OK;
-                });
-                Assert.Equal(new[] { "您的帐户在其他地方已登录，请重新登录", "Login" }, shown);
+                Assert.Equal(new[] { "您的帐户在其他地方已登录，请重新登录", "Login" }, Sg.Boxes(() => Sg.Bar(shop, "barUpdateCostOnLine_ItemClick", "barUpdateCostOnLine")));
                 Assert.Null(FormBase.CurrentUser);
             }
         }
@@ -667,7 +664,7 @@ namespace QuaveTro.Tests
                     var areas = Sg.F<ComboBoxEdit>(f, "cmb_area");
                     areas.SelectedIndex = rnd.Next(areas.Properties.Items.Count);
                     area = areas.Text;
-                    Click(f, "btn_ok_Click");
+                    Sg.Click(f, "btn_ok_Click");
                 }));
                 Assert.Equal(area, Sg.F<ButtonEdit>(shop, "btnEditArea").Text);
                 Sg.F<ComboBoxEdit>(shop, "cmbValidity").SelectedIndex = 1;
@@ -700,7 +697,5 @@ namespace QuaveTro.Tests
                 Assert.Equal(hidden, Sg.Items(shop).Select(i => i.NumIid));
             }
         }
-
-        static void Click(Form f, string handler) { Sg.Click(f, handler); }
     }
 }
