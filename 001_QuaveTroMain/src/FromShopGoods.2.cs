@@ -307,7 +307,11 @@ namespace QuaveTro.Main
                     client = new ApiClient.BeldeVanApi.ApiClient();
                     foreach (PackageGood packageGood in client.DoExecute(whReq, "1.2").Goods)
                     {
-                        DBProvider.Instance.Goods.AddObject(GetFromPackageGood(packageGood, whReq.PackageId));
+                        // A good already in the store (outer_id is the key) is kept as it is.
+                        if (!DBProvider.Instance.Goods.Any(good => good.outer_id == packageGood.outer_id))
+                        {
+                            DBProvider.Instance.Goods.AddObject(GetFromPackageGood(packageGood, whReq.PackageId));
+                        }
                     }
                     DBProvider.Instance.SaveChanges();
                 }

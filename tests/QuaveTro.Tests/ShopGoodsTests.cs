@@ -288,7 +288,9 @@ namespace QuaveTro.Tests
                 Assert.Equal("2015帆布包.zip", package.Description);
                 package.CheckState = CheckState.Checked;
                 Call(shop, "btnDown_Click", shop, EventArgs.Empty);
+                Call(shop, "btnDown_Click", shop, EventArgs.Empty);
             }
+            DBProvider.Instance.SaveChanges();
             Assert.Equal("1003|文艺帆布单肩包|45|22|0", Sg.Str("select package_id || '|' || title || '|' || price || '|' || member_price || '|' || delete_flag from Good where outer_id = 'BB3001'"));
         }
 
