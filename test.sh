@@ -16,7 +16,7 @@ sleep 2
 # The runner sits beside the tests, so that Application.StartupPath (data/, edm/) is the test folder.
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$out"/
 cd "$out"
-MONO_IOMAP=all xvfb-run -a mono xunit.console.exe QuaveTro.Tests.dll -noshadow -xml r.xml || true
+MONO_IOMAP=all timeout 1200 xvfb-run -a mono xunit.console.exe QuaveTro.Tests.dll -noshadow -xml r.xml || true
 summary=$(grep -o '<assembly [^>]*' r.xml | sed -E 's/.*passed="([0-9]+)" failed="([0-9]+)".*/\1 passed, \2 failed/')
 echo "$summary"
 [[ "$summary" =~ ^[1-9][0-9]*\ passed,\ 0\ failed$ ]]

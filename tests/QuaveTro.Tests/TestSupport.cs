@@ -116,24 +116,6 @@ namespace QuaveTro.Tests
             return count;
         }
 
-        /// <summary>Runs action and closes each message box it shows; returns the texts shown.</summary>
-        public static string[] WithMessageBoxes(Action action)
-        {
-            var texts = new System.Collections.Generic.List<string>();
-            WithDialogs<Form>(action, form =>
-            {
-                texts.Add(MessageText(form));
-                form.Close();
-            });
-            return texts.ToArray();
-        }
-
-        static string MessageText(Form form)
-        {
-            FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            return field != null ? (string)field.GetValue(form) : form.Text;
-        }
-
         public static string ProgramDir
         {
             get { return Application.StartupPath; }
