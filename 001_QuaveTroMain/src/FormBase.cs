@@ -12,7 +12,7 @@ namespace QuaveTro.Main
     public class FormBase : XtraForm
     {
         /// <summary>
-        /// 当前登录的抓抓用户
+        /// 当前登录的用户
         /// </summary>
         public static SigninInfo CurrentUser { get; set; }
 

@@ -24,7 +24,7 @@ namespace QuaveTro.Main
             this.ClientSize = new System.Drawing.Size(785, 463);
             this.Name = "FormMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "抓抓";
+            this.Text = "QuaveTro";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.Load += new System.EventHandler(this.FormMain_Load);
             this.ResumeLayout(false);

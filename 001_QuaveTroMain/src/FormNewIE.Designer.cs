@@ -32,7 +32,7 @@ namespace QuaveTro.Main
             this.Controls.Add(this.webBrowser1);
             this.Name = "FormNewIE";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "抓抓";
+            this.Text = "QuaveTro";
             this.ResumeLayout(false);
         }
 

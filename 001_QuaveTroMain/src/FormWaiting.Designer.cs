@@ -35,7 +35,7 @@ namespace QuaveTro.Main
             this.Name = "FormWaiting";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "抓抓";
+            this.Text = "QuaveTro";
             this.ResumeLayout(false);
         }
 
