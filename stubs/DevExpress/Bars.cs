@@ -7,10 +7,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Top, Bottom }
+    public enum BarDockStyle { Top, Bottom }
 
     [Flags]
-    public enum BarCanDockStyle { None = 0, Top = 1, Bottom = 2 }
+    public enum BarCanDockStyle { Bottom = 2 }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -97,10 +97,6 @@ namespace DevExpress.XtraBars
     public class BarManager : Component, ISupportInitialize
     {
         bool built;
-
-        public BarManager()
-        {
-        }
 
         public BarManager(IContainer container)
         {

@@ -13,9 +13,9 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None }
+    public enum LabelAutoSizeMode { None }
 
-    public enum LineLocation { Default, Center }
+    public enum LineLocation { Center }
 
     public class XtraForm : Form
     {
@@ -716,20 +716,14 @@ namespace DevExpress.XtraEditors.Controls
 
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
-
-        public ButtonPredefines Kind { get; }
     }
 
     public class ButtonPressedEventArgs : EventArgs
     {
         public ButtonPressedEventArgs(EditorButton button)
         {
-            Button = button;
         }
-
-        public EditorButton Button { get; }
     }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);

@@ -179,9 +179,9 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ScrollVisibility { Auto, Never, Always }
+    public enum ScrollVisibility { Always }
 
-    public enum ShowButtonModeEnum { Default, ShowAlways }
+    public enum ShowButtonModeEnum { ShowAlways }
 
     public class CellValueChangedEventArgs : EventArgs
     {
@@ -399,7 +399,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     using System.Collections.Generic;
 
     [Flags]
-    public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
+    public enum ScrollStyleFlags { LiveVertScroll = 1, LiveHorzScroll = 2 }
 
     public class GridOptionsBehavior
     {

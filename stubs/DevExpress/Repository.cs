@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.ViewInfo;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public enum ExportMode { Default, Value, DisplayText }
+    public enum ExportMode { DisplayText }
 
     /// <summary>Editor settings. The editor that owns them re-reads them on EndInit and on each change.</summary>
     public class RepositoryItem : Component, ISupportInitialize
@@ -213,11 +213,9 @@ namespace DevExpress.XtraEditors.Drawing
         {
             ViewInfo = viewInfo;
             Cache = cache;
-            Bounds = bounds;
         }
 
         public BaseEditViewInfo ViewInfo { get; }
         public GraphicsCache Cache { get; }
-        public Rectangle Bounds { get; }
     }
 }

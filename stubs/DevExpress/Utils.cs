@@ -7,13 +7,13 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Center, Far }
 
     public enum VertAlignment { Default, Top, Center, Bottom }
 
-    public enum DefaultBoolean { Default, True, False }
+    public enum DefaultBoolean { False }
 
-    public enum FormatType { None, Numeric, DateTime }
+    public enum FormatType { DateTime }
 
     /// <summary>A list with AddRange that tells its owner about every change.</summary>
     public class DxCollection<T> : Collection<T>
@@ -209,7 +209,7 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.Data
 {
-    public enum UnboundColumnType { Bound, Decimal, String }
+    public enum UnboundColumnType { Decimal, String }
 }
 
 namespace DevExpress.Skins
