@@ -6,7 +6,7 @@ dotnet build QuaveTro.sln -nologo -v q
 mono stubs/StandInServer/bin/Debug/net48/StandInServer.exe 8765 &
 server=$!
 trap 'kill $server 2>/dev/null || true' EXIT
-sleep 2
+for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8765) 2>/dev/null && break; sleep 0.2; done
 cd 001_QuaveTroMain/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then
     MONO_IOMAP=all mono QuaveTro.Main.exe

@@ -12,7 +12,7 @@ rm -rf "$out/data" "$out/log" "$out"/*.ini
 mono stubs/StandInServer/bin/Debug/net48/StandInServer.exe 8765 &
 server=$!
 trap 'kill $server 2>/dev/null || true' EXIT
-sleep 2
+for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8765) 2>/dev/null && break; sleep 0.2; done
 # The runner sits beside the tests, so that Application.StartupPath (data/, edm/) is the test folder.
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$out"/
 cd "$out"
