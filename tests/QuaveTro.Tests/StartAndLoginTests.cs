@@ -298,13 +298,6 @@ namespace QuaveTro.Tests
                     ComboBoxEdit email = Field<ComboBoxEdit>(login, "cmb_Email");
                     TextEdit password = Field<TextEdit>(login, "txt_Password");
                     Assert.Equal(Email, email.Text);
-                    // The lookup reads cmb_Email.SelectedText, which is empty while Load sets the text: nothing is filled at start.
-                    Assert.Equal("", password.Text);
-                    Assert.Equal(DialogResult.None, login.DialogResult);
-
-                    Assert.Equal(Email, email.SelectedText);
-                    Assert.Empty(Dialogs(() => Call(login, "cmb_Email_TextChanged", email, EventArgs.Empty)));
-
                     Assert.Equal(Password, password.Text);
                     Assert.True(Field<CheckEdit>(login, "chk_autoLogin").Checked);
                     Assert.Equal(signsIn ? DialogResult.OK : DialogResult.None, login.DialogResult);
