@@ -407,22 +407,12 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class DateEdit : ButtonEdit
+    /// <summary>The part DateEdit and TimeEdit share: the value lives in a DateTimePicker.</summary>
+    public abstract class DateTimePickerEdit : ButtonEdit
     {
-        DateTimePicker Picker
+        internal DateTimePicker Picker
         {
             get { return (DateTimePicker)Inner; }
-        }
-
-        public new RepositoryItemDateEdit Properties
-        {
-            get { return (RepositoryItemDateEdit)PropertiesCore; }
-        }
-
-        public DateTime DateTime
-        {
-            get { return Picker.Value; }
-            set { Picker.Value = value; }
         }
 
         public override object EditValue
@@ -435,6 +425,20 @@ namespace DevExpress.XtraEditors
                     Picker.Value = (DateTime)value;
                 }
             }
+        }
+    }
+
+    public class DateEdit : DateTimePickerEdit
+    {
+        public new RepositoryItemDateEdit Properties
+        {
+            get { return (RepositoryItemDateEdit)PropertiesCore; }
+        }
+
+        public DateTime DateTime
+        {
+            get { return Picker.Value; }
+            set { Picker.Value = value; }
         }
 
         internal override Control CreateInner()
@@ -460,13 +464,8 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class TimeEdit : ButtonEdit
+    public class TimeEdit : DateTimePickerEdit
     {
-        DateTimePicker Picker
-        {
-            get { return (DateTimePicker)Inner; }
-        }
-
         public new RepositoryItemTimeEdit Properties
         {
             get { return (RepositoryItemTimeEdit)PropertiesCore; }
@@ -476,18 +475,6 @@ namespace DevExpress.XtraEditors
         {
             get { return Picker.Value; }
             set { Picker.Value = value; }
-        }
-
-        public override object EditValue
-        {
-            get { return Picker.Value; }
-            set
-            {
-                if (value is DateTime)
-                {
-                    Picker.Value = (DateTime)value;
-                }
-            }
         }
 
         internal override Control CreateInner()
