@@ -605,7 +605,22 @@ namespace DevExpress.XtraEditors
     /// <summary>A checked list of CheckedListBoxItem objects, each shown by its Description.</summary>
     public class CheckedListBoxControl : Control, ISupportInitialize
     {
-        internal readonly CheckedListBox List = new CheckedListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+        internal readonly CheckedListBox List = new CheckBoxList { Dock = DockStyle.Fill, IntegralHeight = false };
+
+        /// <summary>A click on an item's check box ticks it at once and leaves the selection as it is, as in DevExpress.</summary>
+        class CheckBoxList : CheckedListBox
+        {
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                int index = IndexFromPoint(e.Location);
+                if (e.Button == MouseButtons.Left && index >= 0 && e.X < GetItemRectangle(index).X + GetItemRectangle(index).Height)
+                {
+                    SetItemChecked(index, !GetItemChecked(index));
+                    return;
+                }
+                base.OnMouseDown(e);
+            }
+        }
 
         public CheckedListBoxControl()
         {

@@ -56,7 +56,15 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             Controls.Add(Grid);
-            Grid.Click += (s, e) => OnClick(e);
+            // A click on a row cell that edits in place goes to that cell's editor, as in DevExpress; the header and the empty area raise Click.
+            Grid.Click += (s, e) =>
+            {
+                MouseEventArgs mouse = e as MouseEventArgs;
+                if (mouse == null || mainView == null || !mainView.EditsCellAt(mouse.Location))
+                {
+                    OnClick(e);
+                }
+            };
         }
 
         public object DataSource
@@ -242,6 +250,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void Attach(DataGridView grid)
         {
+        }
+
+        internal virtual bool EditsCellAt(Point point)
+        {
+            return false;
         }
 
         public virtual void RefreshData()
@@ -550,6 +563,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView.HitTestInfo hit = grid.HitTest(pt.X, pt.Y);
             bool onColumn = hit.ColumnIndex >= 0 && (hit.Type == DataGridViewHitTestType.ColumnHeader || hit.Type == DataGridViewHitTestType.Cell);
             return new GridHitInfo(onColumn ? ColumnAt(hit.ColumnIndex) : null);
+        }
+
+        internal override bool EditsCellAt(Point point)
+        {
+            DataGridView.HitTestInfo hit = grid.HitTest(point.X, point.Y);
+            return hit.Type == DataGridViewHitTestType.Cell && CanEdit(ColumnAt(hit.ColumnIndex));
         }
 
         public override void EndInit()

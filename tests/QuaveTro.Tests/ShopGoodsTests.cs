@@ -201,6 +201,18 @@ namespace QuaveTro.Tests
             }
         }
 
+        /// <summary>A left click in the middle of r, delivered to the control as the window system delivers a user's click.</summary>
+        public static void Press(Control c, System.Drawing.Rectangle r)
+        {
+            var p = new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+            Cursor.Position = c.PointToScreen(p);
+            foreach (int message in new[] { 0x201, 0x202 })
+            {
+                Call(c, "WndProc", Message.Create(c.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((p.Y << 16) | p.X)));
+            }
+            Application.DoEvents();
+        }
+
         public static int Row(FromShopGoods s, long numIid) { return Items(s).FindIndex(i => i.NumIid == numIid); }
 
         /// <summary>Ticks the categories with these cids in FormArea and confirms.</summary>
@@ -340,7 +352,7 @@ namespace QuaveTro.Tests
         }
 
         [Fact]
-        public void ClickOnTheCheckColumnSelectsAndClearsAllRows()
+        public void ClickOnARowTicksThatRowAndClickOnTheHeaderSelectsAndClearsAllRows()
         {
             string u = Sg.Uid();
             Sg.Package(u + ".zip", u + "a|全选" + u, u + "b|全选" + u + "b", u + "c|全选" + u + "c");
