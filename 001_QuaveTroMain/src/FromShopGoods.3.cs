@@ -391,6 +391,21 @@ namespace QuaveTro.Main
         #region 更新价格到商城
         private void barUpdateCostOnLine_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            List<TaoBaoItem> taobaoItems = allTaobaoItems.ToList();
+            foreach (MemberPriceBN memberPrice in GetMemberPrices(GetAllItemsBNGoodIds()))
+            {
+                taobaoItems.Where(t => t.outer_id == memberPrice.BN).ToList().ForEach(t => t.member_price = memberPrice.MemberPrice);
+                allSaleItems.Concat(allInventoryItems).Where(t => t.OuterId == memberPrice.BN).ToList().ForEach(t => t.MemberPrice = memberPrice.MemberPrice ?? 0);
+            }
+            DBProvider.Instance.SaveChanges();
+            gridItems.RefreshDataSource();
+        }
+
+        /// <summary>
+        /// 从商城获取进货价，只含商城认得的BN；需重新登录或没有答复时为空
+        /// </summary>
+        private List<MemberPriceBN> GetMemberPrices(List<MemberPriceInfoBNGoodIds> data)
+        {
             //////data: [{"bn":"34324324","goods_id":"34324324"}],
             QuaveTro.ApiClient.ShopExApi.ApiClient apiClient = new QuaveTro.ApiClient.ShopExApi.ApiClient();
             MemberPriceRequest request = new MemberPriceRequest();
@@ -399,11 +414,15 @@ namespace QuaveTro.Main
             request.SupplierId = userInfo.SupplierId;
             request.Session = userInfo.Session;
 
-            request.Data = GetAllItemsBNGoodIds();
+            request.Data = data;
             // The second argument gives the API version for this call; CheckReLogin then deals
             // with an expired session.
             MemberPriceInfo result = apiClient.DoExecute<MemberPriceInfo>(request, "1.2");
-            FormBase.CheckReLogin(result);
+            if (FormBase.CheckReLogin(result) || result == null || result.Prices == null)
+            {
+                return new List<MemberPriceBN>();
+            }
+            return result.Prices;
         }
 
         /// <summary>

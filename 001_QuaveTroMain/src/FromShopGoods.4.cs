@@ -8,6 +8,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Nodes;
+using QuaveTro.ApiClient.ShopExApi.Domain;
+using QuaveTro.ApiClient.ShopExApi.Request;
 using QuaveTro.Common;
 using QuaveTro.DAL;
 using TS = Top.Api;
@@ -106,6 +108,14 @@ namespace QuaveTro.Main
                 case "stock_freight":
                         formBatchEdit = new FormBatchEdit(goodsInfoList, BatchEditOption.stock_freightid);
                     break;
+                case "stock_memberprice":
+                    foreach (MemberPriceBN memberPrice in GetMemberPrices(goodsInfoList.Select(g => new MemberPriceInfoBNGoodIds { BN = g.outer_id, GoodIds = g.outer_id }).ToList()))
+                    {
+                        goodsInfoList.Where(g => g.outer_id == memberPrice.BN).ToList().ForEach(g => g.member_price = memberPrice.MemberPrice);
+                    }
+                    DBProvider.Instance.SaveChanges();
+                    BindGridDataStock();
+                    return;
                 default:
                     break;
             }

@@ -364,15 +364,13 @@ namespace QuaveTro.Tests
                 form.Show();
                 Sg.F<DevExpress.XtraTab.XtraTabControl>(shop, "xtraTabShopGoods").SelectedTabPageIndex = 1;
                 Sg.Focus(shop, "treeListStock", u + ".zip");
-                Sg.Tick(shop, u + "b");
                 Application.DoEvents();
-                var grid = Sg.F<GridControl>(shop, "gridControlStock");
-                var cells = Sg.F<DataGridView>(grid, "Grid");
-                var header = cells.GetCellDisplayRectangle(0, -1, false);
-                Cursor.Position = cells.PointToScreen(new System.Drawing.Point(header.X + 5, header.Y + 5));
-                Call(shop, "gridItems_Click", grid, EventArgs.Empty);
+                var cells = Sg.F<DataGridView>(Sg.F<GridControl>(shop, "gridControlStock"), "Grid");
+                Sg.Press(cells, cells.GetCellDisplayRectangle(0, Sg.Goods(shop).FindIndex(g => g.outer_id == u + "b"), false));
+                Assert.Equal(new[] { u + "b" }, Sg.Goods(shop).Where(g => g.SelectFlag == true).Select(g => g.outer_id));
+                Sg.Press(cells, cells.GetCellDisplayRectangle(0, -1, false));
                 Assert.All(Sg.Goods(shop), g => Assert.True(g.SelectFlag));
-                Call(shop, "gridItems_Click", grid, EventArgs.Empty);
+                Sg.Press(cells, cells.GetCellDisplayRectangle(0, -1, false));
                 Assert.All(Sg.Goods(shop), g => Assert.False(g.SelectFlag));
             }
         }
@@ -651,14 +649,38 @@ namespace QuaveTro.Tests
         }
 
         [Fact]
-        public void CostPriceUpdateAsksTheMallAndSignsInAgainWhenTheSessionIsGone()
+        public void CostPriceUpdateTakesTheMallsPriceForItemsItKnowsAndSignsInAgainWhenTheSessionIsGone()
         {
+            long known = Sg.Item("进货价"), unknown = Sg.Item("进货价");
+            Sg.Sql("update TaoBaoItem set outer_id = 'TX1001', member_price = 1 where num_iid = " + known);
             using (var shop = Sg.Open())
             {
                 Assert.Empty(Sg.Boxes(() => Sg.Bar(shop, "barUpdateCostOnLine_ItemClick", "barUpdateCostOnLine")));
+                Assert.Equal(new[] { 32.5m, 60m }, new[] { known, unknown }.Select(n => Sg.Items(shop).Single(i => i.NumIid == n).MemberPrice));
+                Assert.Equal(new[] { 32.5m, 60m }, new[] { known, unknown }.Select(n => Convert.ToDecimal(Sg.Sql("select member_price from TaoBaoItem where num_iid = " + n))));
                 FormBase.CurrentUser.UserInfo.Session = "expired";
                 Assert.Equal(new[] { "您的帐户在其他地方已登录，请重新登录", "Login" }, Sg.Boxes(() => Sg.Bar(shop, "barUpdateCostOnLine_ItemClick", "barUpdateCostOnLine")));
                 Assert.Null(FormBase.CurrentUser);
+            }
+        }
+
+        [Fact]
+        public void StockCostPriceUpdateTakesTheMallsPriceForTheTickedGoods()
+        {
+            foreach (Good old in DBProvider.Instance.Goods.Where(g => g.outer_id == "TX1002").ToList())
+            {
+                DBProvider.Instance.DeleteObject(old);
+            }
+            DBProvider.Instance.SaveChanges();
+            string u = Sg.Uid();
+            Sg.Package(u + ".zip", "TX1002|进货价" + u, u + "|进货价" + u + "b");
+            using (var shop = Sg.Open())
+            {
+                Sg.Focus(shop, "treeListStock", u + ".zip");
+                Sg.Tick(shop, "TX1002", u);
+                Assert.Empty(Sg.Boxes(() => Sg.Bar(shop, "barBatchEdit_ItemClick", "barUpdateCostStock")));
+                Assert.Equal(new decimal?[] { 30m, 60m }, new[] { "TX1002", u }.Select(o => Sg.Goods(shop).Single(g => g.outer_id == o).member_price));
+                Assert.Equal(new[] { 30m, 60m }, new[] { "TX1002", u }.Select(o => Convert.ToDecimal(Sg.Sql("select member_price from Good where outer_id = '" + o + "'"))));
             }
         }
 
