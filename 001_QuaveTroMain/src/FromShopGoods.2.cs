@@ -360,7 +360,9 @@ namespace QuaveTro.Main
 
         private void btnUpLoad_Click(object sender, EventArgs e)
         {
-            
+            btnDown_Click(sender, e);
+            List<string> packageIds = this.ckl_package.CheckedItems.Select(item => item.Value.ToString()).ToList();
+            UpLoadGoods(DBProvider.Instance.Goods.ToList().Where(good => packageIds.Contains(good.package_id.ToString())).ToList());
         }
 
         /// <summary>

@@ -11,8 +11,10 @@ using QuaveTro.ApiClient.ShopExApi.Request;
 using QuaveTro.ApiClient.BeldeVanApi.Domain;
 using QuaveTro.Common;
 using QuaveTro.DAL;
+using Top.Api;
 using Top.Api.Domain;
 using Top.Api.Request;
+using Top.Api.Response;
 
 namespace QuaveTro.Main
 {
@@ -615,12 +617,59 @@ namespace QuaveTro.Main
         #region 上传宝贝
         private void barUploadStock_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            SelecedGoods();
+            UpLoadGoods(SelecedGoods());
+            BindGridDataStock();
         }
 
-        private void UpLoadGoods()
+        /// <summary>
+        /// 逐个上传宝贝到淘宝店铺；上传成功的宝贝从仓库中删除，最后提示成功个数和失败原因
+        /// </summary>
+        private void UpLoadGoods(List<Good> goods)
         {
-            ItemAddRequest itemAddRequest = new ItemAddRequest();
+            ITopClient client = new DefaultTopClient(UrlAddress.TaoBaoTopApiUrl, FormBase.CurrentTaobaoUserInfo.AppKey.ApiKey, FormBase.CurrentTaobaoUserInfo.AppKey.ApiSecrt);
+            int added = 0;
+            string refused = string.Empty;
+            foreach (Good good in goods)
+            {
+                ItemAddRequest itemAddRequest = new ItemAddRequest
+                {
+                    Title = good.title,
+                    Price = good.price.ToString(),
+                    Num = good.num,
+                    Cid = good.cid,
+                    Desc = good.desc,
+                    Props = good.props,
+                    LocationState = good.location_state,
+                    LocationCity = good.location_city,
+                    PostFee = good.post_fee.ToString(),
+                    ExpressFee = good.express_fee.ToString(),
+                    EmsFee = good.ems_fee.ToString(),
+                    FreightPayer = good.freight_payer,
+                    ApproveStatus = good.approve_status,
+                    ListTime = good.list_time,
+                    SellerCids = good.seller_cids,
+                    PostageId = good.postage_id,
+                    StuffStatus = good.stuff_status.ToString(),
+                    Type = good.type,
+                    OuterId = good.outer_id,
+                    Image = good.image,
+                    PropertyAlias = good.property_alias,
+                    InputPids = good.input_pids,
+                    InputStr = good.input_str
+                };
+                ItemAddResponse response = client.Execute(itemAddRequest, FormBase.CurrentTaobaoUserInfo.UserInfo.Session);
+                if (response.IsError)
+                {
+                    refused += "\r\n" + good.title + "：" + response.ErrMsg;
+                }
+                else
+                {
+                    DBProvider.Instance.DeleteObject(good);
+                    added++;
+                }
+            }
+            DBProvider.Instance.SaveChanges();
+            FormBase.ShowMessageBox(string.Format("成功上传{0}个宝贝", added) + (refused.Length > 0 ? "，以下宝贝上传失败：" + refused : string.Empty));
         }
         #endregion
 

@@ -1,4 +1,4 @@
-// Stand-in for the Taobao TOP API (items, postage templates, seller categories, time, search, item update and delete).
+// Stand-in for the Taobao TOP API (items, postage templates, seller categories, time, search, item add, update and delete).
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -88,6 +88,7 @@ namespace StandInServer
                 case "taobao.items.inventory.get":
                 case "taobao.items.list.get":
                 case "taobao.postages.get":
+                case "taobao.item.add":
                 case "taobao.item.update":
                 case "taobao.item.delete":
                     break;
@@ -116,6 +117,8 @@ namespace StandInServer
                         .Where(i => i != null).Select(i => Pick(i, fields)))));
                 case "taobao.postages.get":
                     return new JObject(new JProperty("postages", new JArray(List(shop, "postages").Select(p => Pick(p, fields)))));
+                case "taobao.item.add":
+                    return Add(items, nick, form);
                 case "taobao.item.update":
                     return Update(Find(items, form["num_iid"]), form);
                 default: // taobao.item.delete
@@ -212,6 +215,39 @@ namespace StandInServer
             }
             item["modified"] = now.ToString(TimeFormat);
             return Changed(item);
+        }
+
+        /// <summary>
+        /// A new item of the shop with the fields sent (empty ones count as not sent) under a new num_iid. It starts in stock
+        /// under for_shelved, waiting to be listed, and then moves as Update moves it: "onsale" lists it now.
+        /// </summary>
+        private static JObject Add(JArray items, string nick, NameValueCollection form)
+        {
+            var sent = new NameValueCollection();
+            foreach (string key in form.AllKeys.Except(new[] { "method", "app_key", "timestamp", "format", "v", "session" }).Where(k => !string.IsNullOrEmpty(form[k])))
+            {
+                sent[key] = form[key];
+            }
+            string missing = new[] { "title", "price", "num", "cid" }.FirstOrDefault(key => sent[key] == null);
+            if (missing != null)
+            {
+                throw new TopError(40, "Missing required arguments: " + missing);
+            }
+            var item = new JObject();
+            foreach (string key in sent.AllKeys)
+            {
+                item[key] = key == "num" || key == "cid" || key == "postage_id" ? (JToken)long.Parse(sent[key]) : sent[key];
+            }
+            item["num_iid"] = Shops.Values.SelectMany(shop => List(shop, "items")).Select(i => (long)i["num_iid"]).DefaultIfEmpty(520100000000).Max() + 1;
+            item["nick"] = nick;
+            item["valid_thru"] = 7;
+            item["has_showcase"] = false;
+            item["approve_status"] = "instock";
+            item["banner"] = "for_shelved";
+            item["created"] = DateTime.Now.ToString(TimeFormat);
+            Update(item, sent);
+            items.Add(item);
+            return new JObject(new JProperty("item", new JObject(new JProperty("num_iid", item["num_iid"]), new JProperty("created", item["created"]))));
         }
 
         private static JObject Changed(JToken item)

@@ -8,6 +8,7 @@ namespace Top.Api.Domain
     {
         public string ApproveStatus { get; set; }
         public long Cid { get; set; }
+        public string Created { get; set; }
         public string DelistTime { get; set; }
         public string DetailUrl { get; set; }
         public string EmsFee { get; set; }

@@ -83,9 +83,41 @@ namespace Top.Api.Request
         }
     }
 
-    /// <summary>The program only creates one (FromShopGoods.3) and never sends it.</summary>
-    public class ItemAddRequest
+    /// <summary>Adds an item to the shop; title, price, num and cid are required.</summary>
+    public class ItemAddRequest : TopRequest<ItemAddResponse>
     {
+        public string Title { get; set; }
+        public string Price { get; set; }
+        public long? Num { get; set; }
+        public long? Cid { get; set; }
+        public string Desc { get; set; }
+        public string Props { get; set; }
+        public string LocationState { get; set; }
+        public string LocationCity { get; set; }
+        public string PostFee { get; set; }
+        public string ExpressFee { get; set; }
+        public string EmsFee { get; set; }
+        /// <summary>"buyer" or "seller".</summary>
+        public string FreightPayer { get; set; }
+        /// <summary>"onsale" (list now) or "instock".</summary>
+        public string ApproveStatus { get; set; }
+        /// <summary>"yyyy-MM-dd HH:mm:ss".</summary>
+        public string ListTime { get; set; }
+        /// <summary>",cid1,cid2," form.</summary>
+        public string SellerCids { get; set; }
+        public long? PostageId { get; set; }
+        public string StuffStatus { get; set; }
+        public string Type { get; set; }
+        public string OuterId { get; set; }
+        public string Image { get; set; }
+        public string PropertyAlias { get; set; }
+        public string InputPids { get; set; }
+        public string InputStr { get; set; }
+
+        public override string GetApiName()
+        {
+            return "taobao.item.add";
+        }
     }
 
     /// <summary>Changes an item; only the properties that are set are sent and changed.</summary>

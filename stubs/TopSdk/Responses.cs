@@ -43,6 +43,12 @@ namespace Top.Api.Response
         public ItemSearch ItemSearch { get; set; } = new ItemSearch();
     }
 
+    /// <summary>Item carries the new item's NumIid and Created; null on an error answer.</summary>
+    public class ItemAddResponse : TopResponse
+    {
+        public Item Item { get; set; }
+    }
+
     /// <summary>Item carries NumIid and Modified; null on an error answer.</summary>
     public class ItemUpdateResponse : TopResponse
     {

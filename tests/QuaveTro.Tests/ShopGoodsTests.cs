@@ -123,9 +123,9 @@ namespace QuaveTro.Tests
 
         public static string Str(string sql) { return Convert.ToString(Sql(sql)); }
 
-        public static JObject Data(string file)
+        public static JToken Data(string file)
         {
-            return JObject.Parse(File.ReadAllText(Path.Combine(ProgramDir, "..", "..", "..", "..", "..", "stubs", "StandInServer", "data", file)));
+            return JToken.Parse(File.ReadAllText(Path.Combine(ProgramDir, "..", "..", "..", "..", "..", "stubs", "StandInServer", "data", file)));
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace QuaveTro.Tests
             FormBase.CurrentTaobaoUserInfo.AppKey = null;
             using (var shop = new FromShopGoods())
             {
-                JObject top = Sg.Data("top_quavetro_shop.json");
+                JToken top = Sg.Data("top_quavetro_shop.json");
                 Assert.Equal((string)Sg.Data("appkey.json")["ApiKey"], FormBase.CurrentTaobaoUserInfo.AppKey.ApiKey);
                 Assert.Equal(top["postages"].Select(p => (string)p["name"]), FromShopGoods.postageList.Select(p => p.Name));
                 TreeListNode root = Sg.Node(shop, "treeListOnLine", "出售中的宝贝");
@@ -375,6 +375,51 @@ namespace QuaveTro.Tests
             }
         }
 
+        /// <summary>The shop's in-stock items whose outer_id starts with prefix, as "outer_id|title|banner".</summary>
+        static List<string> InStock(string prefix)
+        {
+            var client = new Top.Api.DefaultTopClient(UrlAddress.TaoBaoTopApiUrl, FormBase.CurrentTaobaoUserInfo.AppKey.ApiKey, "");
+            return client.Execute(new Top.Api.Request.ItemsInventoryGetRequest { Fields = "outer_id,title,banner", PageSize = 200 }, FormBase.CurrentTaobaoUserInfo.UserInfo.Session).Items
+                .Where(i => (i.OuterId ?? "").StartsWith(prefix)).Select(i => i.OuterId + "|" + i.Title + "|" + i.Banner).OrderBy(i => i).ToList();
+        }
+
+        [Fact]
+        public void UploadAddsTheTickedGoodsToTheShopAndKeepsAGoodTheShopRefuses()
+        {
+            string u = Sg.Uid();
+            Sg.Package(u + ".zip", u + "a|上传" + u + "a", u + "b|上传" + u + "b", u + "c|上传" + u + "c", u + "d|上传" + u + "d");
+            Sg.Sql("update Good set cid = 50000671 where outer_id in ('" + u + "a', '" + u + "b', '" + u + "d')");
+            using (var shop = Sg.Open())
+            {
+                Sg.Focus(shop, "treeListStock", u + ".zip");
+                Sg.Tick(shop, u + "a", u + "b", u + "c");
+                string box = Sg.Boxes(() => Sg.Bar(shop, "barUploadStock_ItemClick", "barUploadStock")).Single();
+                Assert.StartsWith("成功上传2个宝贝", box);
+                Assert.Equal(new[] { "上传" + u + "c" }, new[] { "a", "b", "c" }.Select(k => "上传" + u + k).Where(box.Contains));
+                Assert.Equal(new[] { u + "a|上传" + u + "a|for_shelved", u + "b|上传" + u + "b|for_shelved" }, InStock(u));
+                Assert.Equal(new[] { u + "c", u + "d" }, Sg.Goods(shop).Select(g => g.outer_id).OrderBy(o => o));
+                Assert.Equal(2L, Sg.Sql("select count(*) from Good where outer_id like '" + u + "%'"));
+            }
+        }
+
+        [Fact]
+        public void UploadToTheShopDownloadsTheCheckedPackageAndAddsItsGoodsToTheShop()
+        {
+            foreach (Good old in DBProvider.Instance.Goods.Where(g => g.package_id == 1002).ToList())
+            {
+                DBProvider.Instance.DeleteObject(old);
+            }
+            DBProvider.Instance.SaveChanges();
+            var goods = Sg.Data("packages.json").Single(p => (string)p["PackageId"] == "1002")["Goods"];
+            using (var shop = Sg.Open())
+            {
+                Sg.F<CheckedListBoxControl>(shop, "ckl_package").Items.Last(i => "1002".Equals(i.Value)).CheckState = CheckState.Checked;
+                Assert.Equal(new[] { "成功上传" + goods.Count() + "个宝贝" }, Sg.Boxes(() => Call(shop, "btnUpLoad_Click", shop, EventArgs.Empty)));
+                Assert.Equal(goods.Select(g => g["outer_id"] + "|" + g["title"] + "|for_shelved").OrderBy(g => g), InStock("KZ"));
+                Assert.Equal(0L, Sg.Sql("select count(*) from Good where package_id = 1002"));
+            }
+        }
+
         [Fact]
         public void StockGoodsGoToTheRecycleBinComeBackAndAreDeletedForGood()
         {
@@ -475,7 +520,7 @@ namespace QuaveTro.Tests
                 Assert.Equal(sale.OrderByDescending(i => i), Sg.Items(shop).Select(i => i.NumIid));
                 Assert.Equal(stock.OrderByDescending(i => i), stockItems.Select(i => i.NumIid));
                 Assert.Equal(sale.Count + stock.Count, (long)Sg.Sql("select count(*) from TaoBaoItem where taobao_nick = '" + Nick + "'"));
-                JObject top = Sg.Data("top_quavetro_shop.json");
+                JToken top = Sg.Data("top_quavetro_shop.json");
                 var known = top["items"].Where(j => sale.Contains((long)j["num_iid"]) || stock.Contains((long)j["num_iid"])).ToList();
                 foreach (JToken j in known)
                 {
