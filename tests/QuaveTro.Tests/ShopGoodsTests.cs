@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -119,6 +120,16 @@ namespace QuaveTro.Tests
                 object value = command.ExecuteScalar();
                 return value is DBNull ? null : value;
             }
+        }
+
+        /// <summary>Deletes the stored goods that match, through the program's context, so it keeps none of them.</summary>
+        public static void DropGoods(Expression<Func<Good, bool>> which)
+        {
+            foreach (Good old in DBProvider.Instance.Goods.Where(which).ToList())
+            {
+                DBProvider.Instance.DeleteObject(old);
+            }
+            DBProvider.Instance.SaveChanges();
         }
 
         public static string Str(string sql) { return Convert.ToString(Sql(sql)); }
@@ -283,11 +294,7 @@ namespace QuaveTro.Tests
         [Fact]
         public void PackageListIsStoredAndTheCheckedPackageIsDownloadedAsGoods()
         {
-            foreach (Good old in DBProvider.Instance.Goods.Where(g => g.outer_id == "BB3001").ToList())
-            {
-                DBProvider.Instance.DeleteObject(old);
-            }
-            DBProvider.Instance.SaveChanges();
+            Sg.DropGoods(g => g.outer_id == "BB3001");
             IniHelper.WriteToIni("downPackgeTime", "downTime", "");
             long stored = (long)Sg.Sql("select count(*) from Package where package_id = 1003");
             DateTime start = DateTime.Now.AddSeconds(-1);
@@ -375,14 +382,6 @@ namespace QuaveTro.Tests
             }
         }
 
-        /// <summary>The shop's in-stock items whose outer_id starts with prefix, as "outer_id|title|banner".</summary>
-        static List<string> InStock(string prefix)
-        {
-            var client = new Top.Api.DefaultTopClient(UrlAddress.TaoBaoTopApiUrl, FormBase.CurrentTaobaoUserInfo.AppKey.ApiKey, "");
-            return client.Execute(new Top.Api.Request.ItemsInventoryGetRequest { Fields = "outer_id,title,banner", PageSize = 200 }, FormBase.CurrentTaobaoUserInfo.UserInfo.Session).Items
-                .Where(i => (i.OuterId ?? "").StartsWith(prefix)).Select(i => i.OuterId + "|" + i.Title + "|" + i.Banner).OrderBy(i => i).ToList();
-        }
-
         [Fact]
         public void UploadAddsTheTickedGoodsToTheShopAndKeepsAGoodTheShopRefuses()
         {
@@ -405,11 +404,7 @@ namespace QuaveTro.Tests
         [Fact]
         public void UploadToTheShopDownloadsTheCheckedPackageAndAddsItsGoodsToTheShop()
         {
-            foreach (Good old in DBProvider.Instance.Goods.Where(g => g.package_id == 1002).ToList())
-            {
-                DBProvider.Instance.DeleteObject(old);
-            }
-            DBProvider.Instance.SaveChanges();
+            Sg.DropGoods(g => g.package_id == 1002);
             var goods = Sg.Data("packages.json").Single(p => (string)p["PackageId"] == "1002")["Goods"];
             using (var shop = Sg.Open())
             {
@@ -495,12 +490,18 @@ namespace QuaveTro.Tests
 
         static readonly string[] Banners = { "regular_shelved", "never_on_shelf", "sold_out", "off_shelf", "for_shelved", "violation_off_shelf" };
 
-        static List<long> OnServer(bool onSale)
+        static List<Item> OnServer(bool onSale, string fields)
         {
             var client = new Top.Api.DefaultTopClient(UrlAddress.TaoBaoTopApiUrl, FormBase.CurrentTaobaoUserInfo.AppKey.ApiKey, "");
             string session = FormBase.CurrentTaobaoUserInfo.UserInfo.Session;
-            return (onSale ? client.Execute(new Top.Api.Request.ItemsOnsaleGetRequest { Fields = "num_iid", PageSize = 200 }, session).Items
-                : client.Execute(new Top.Api.Request.ItemsInventoryGetRequest { Fields = "num_iid", PageSize = 200 }, session).Items).Select(i => i.NumIid).ToList();
+            return onSale ? client.Execute(new Top.Api.Request.ItemsOnsaleGetRequest { Fields = fields, PageSize = 200 }, session).Items
+                : client.Execute(new Top.Api.Request.ItemsInventoryGetRequest { Fields = fields, PageSize = 200 }, session).Items;
+        }
+
+        /// <summary>The shop's in-stock items whose outer_id starts with prefix, as "outer_id|title|banner".</summary>
+        static List<string> InStock(string prefix)
+        {
+            return OnServer(false, "outer_id,title,banner").Where(i => (i.OuterId ?? "").StartsWith(prefix)).Select(i => i.OuterId + "|" + i.Title + "|" + i.Banner).OrderBy(i => i).ToList();
         }
 
         [Theory]
@@ -514,7 +515,7 @@ namespace QuaveTro.Tests
                 Sg.Set(shop, "MAX_PAGE_SIZE", page);
                 Sg.Set(shop, "MAX_DETAIL_PAGE_SIZE", detail);
                 Sg.Download(shop);
-                List<long> sale = OnServer(true), stock = OnServer(false);
+                List<long> sale = OnServer(true, "num_iid").Select(i => i.NumIid).ToList(), stock = OnServer(false, "num_iid").Select(i => i.NumIid).ToList();
                 var saleItems = Sg.F<List<Item>>(shop, "allSaleItems");
                 var stockItems = Sg.F<List<Item>>(shop, "allInventoryItems");
                 Assert.Equal(sale.OrderByDescending(i => i), Sg.Items(shop).Select(i => i.NumIid));
@@ -657,7 +658,7 @@ namespace QuaveTro.Tests
                 Assert.DoesNotContain(Sg.F<List<Item>>(shop, "allSaleItems"), i => i.NumIid == id);
                 Assert.DoesNotContain(Sg.Items(shop), i => i.NumIid == id);
                 Assert.Equal(0L, Sg.Sql("select count(*) from TaoBaoItem where num_iid = " + id));
-                Assert.DoesNotContain(id, OnServer(true));
+                Assert.DoesNotContain(id, OnServer(true, "num_iid").Select(i => i.NumIid));
             }
         }
 
@@ -712,11 +713,7 @@ namespace QuaveTro.Tests
         [Fact]
         public void StockCostPriceUpdateTakesTheMallsPriceForTheTickedGoods()
         {
-            foreach (Good old in DBProvider.Instance.Goods.Where(g => g.outer_id == "TX1002").ToList())
-            {
-                DBProvider.Instance.DeleteObject(old);
-            }
-            DBProvider.Instance.SaveChanges();
+            Sg.DropGoods(g => g.outer_id == "TX1002");
             string u = Sg.Uid();
             Sg.Package(u + ".zip", "TX1002|进货价" + u, u + "|进货价" + u + "b");
             using (var shop = Sg.Open())
