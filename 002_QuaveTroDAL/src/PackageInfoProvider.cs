@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using QuaveTro.ApiClient.ShopExApi.Domain;
@@ -19,7 +20,7 @@ namespace QuaveTro.DAL
 
         /// <summary>
         /// All packages are saved in one SaveChanges. A non-numeric PackageId throws before that
-        /// call, so the method returns false.
+        /// call, so the method returns false; on any failure the packages added so far leave the context.
         /// </summary>
         public bool Add(List<PackageInfo> modelist,int supplier_id)
         {
@@ -47,6 +48,8 @@ namespace QuaveTro.DAL
             }
             catch (Exception ex)
             {
+                foreach (Package added in DBProvider.Instance.ObjectStateManager.GetObjectStateEntries(EntityState.Added).Select(t => t.Entity).OfType<Package>().ToList())
+                    DBProvider.Instance.Detach(added);
                 AppLog.WriteError(ex, "");
                 return false;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using QuaveTro.Common;
@@ -17,8 +18,8 @@ namespace QuaveTro.DAL
 
         /// <summary>
         /// Upsert keyed by taobao_nick: adds the entity if new, otherwise copies the fee and
-        /// setting fields onto the tracked row. Any exception is only logged; the caller is not
-        /// told.
+        /// setting fields onto the tracked row. An exception is logged and goes on to the caller; a
+        /// new entity that failed leaves the context.
         /// </summary>
         public void Update(ShopInfo entity)
         {
@@ -42,7 +43,10 @@ namespace QuaveTro.DAL
             }
             catch(Exception ex)
             {
+                if (entity.EntityState == EntityState.Added)
+                    DBProvider.Instance.Detach(entity);
                 AppLog.WriteError(ex, "");
+                throw;
             }
         }
     }

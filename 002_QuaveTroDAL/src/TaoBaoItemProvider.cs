@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.Objects.DataClasses;
 using System.Linq;
 using QuaveTro.Common;
 
@@ -9,8 +12,14 @@ namespace QuaveTro.DAL
     {
         private TaoBaoSkuProvider skuProvider = new TaoBaoSkuProvider();
 
+        /// <summary>
+        /// Replaces the nick's items and their skus in one transaction: when an insert fails, the old items stay,
+        /// the new ones leave the context and the error goes on to the caller.
+        /// </summary>
         public void InsertTaoBaoItems(List<TaoBaoItem> items, string nick)
         {
+            DBProvider.Instance.Connection.Open();
+            DbTransaction transaction = DBProvider.Instance.Connection.BeginTransaction();
             try
             {
                 var oldItems = DBProvider.Instance.TaoBaoItems.Where(t => t.taobao_nick == nick);
@@ -27,10 +36,19 @@ namespace QuaveTro.DAL
                     skuProvider.Insert(item.Skus);
                 }
                 DBProvider.Instance.SaveChanges();
+                transaction.Commit();
             }
             catch (System.Exception ex)
             {
+                transaction.Rollback();
+                foreach (EntityObject entity in items.Concat<EntityObject>(items.SelectMany(t => t.Skus)).Where(t => t.EntityState != EntityState.Detached).ToList())
+                    DBProvider.Instance.Detach(entity);
                 AppLog.WriteError(ex);
+                throw;
+            }
+            finally
+            {
+                DBProvider.Instance.Connection.Close();
             }
         }
 

@@ -29,7 +29,8 @@ namespace QuaveTro.DAL
                 UserInfo log = new UserInfo()
                 {
                     EmailName = emailName,
-                    Password = password,
+                    // The password itself is kept only when the user asks to remember it.
+                    Password = isRememberPwd ? password : null,
                     SafePassword = SecurityHelper.GetMD5(password + HostHelper.getLocalMac(), false, false),
                     IsRememberPassword = isRememberPwd,
                     IsAutoLogin = isAutoLogin,
@@ -71,7 +72,7 @@ namespace QuaveTro.DAL
                     userInfo.IsRememberPassword = isRememberPwd;
                     userInfo.IsAutoLogin = isAutoLogin;
                     userInfo.LastLoginTime = DateTime.Now;
-                    userInfo.Password = password;
+                    userInfo.Password = isRememberPwd ? password : null;
                     userInfo.SafePassword = SecurityHelper.GetMD5(password + HostHelper.getLocalMac(), false, false);
                     DBProvider.Instance.SaveChanges();
                     return true;

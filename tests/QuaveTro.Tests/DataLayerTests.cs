@@ -51,7 +51,8 @@ namespace QuaveTro.Tests
             Assert.True(provider.UpdateLog(first, "p3", false, false));
 
             Assert.Equal(new[] { first, second }, provider.GetLastUserInfoList(2).Select(u => u.EmailName).ToArray());
-            Assert.Equal(new[] { "p3|0|0|" + HostHelper.getLocalMac() }, Sql("select Password || '|' || IsRememberPassword || '|' || IsAutoLogin || '|' || Mac from UserInfo where EmailName = @p0", first));
+            Assert.Equal(new[] { "|0|0|" + HostHelper.getLocalMac() }, Sql("select ifnull(Password, '') || '|' || IsRememberPassword || '|' || IsAutoLogin || '|' || Mac from UserInfo where EmailName = @p0", first));
+            Assert.Equal(new[] { "" }, Sql("select ifnull(Password, '') from UserInfo where EmailName = @p0", second));
         }
 
         [Fact]
@@ -107,6 +108,13 @@ namespace QuaveTro.Tests
             Assert.Equal(new[] { (id + 2).ToString() }, Sql("select num_iid from TaoBaoItem where taobao_nick = @p0", nick));
             Assert.Equal(new[] { (id + 2).ToString(), (id + 9).ToString() }, Sql("select num_iid from TaoBaoSkuInfo where num_iid between @p0 and @p1 order by num_iid", id, id + 9));
             Assert.Single(provider.GetAllItems(other));
+
+            // An item listed twice (on sale and in stock) fails the insert: the stored items stay, and the next sync works.
+            Assert.ThrowsAny<Exception>(() => provider.InsertTaoBaoItems(new List<TaoBaoItem> { Item(id + 3, nick, 1), Item(id + 4, nick, 1), Item(id + 4, nick, 0) }, nick));
+            Assert.Equal(new[] { id + 2 }, provider.GetAllItems(nick).ToList().Select(i => i.num_iid).ToArray());
+            Assert.Equal(new[] { (id + 2).ToString(), (id + 9).ToString() }, Sql("select num_iid from TaoBaoSkuInfo where num_iid between @p0 and @p1 order by num_iid", id, id + 9));
+            provider.InsertTaoBaoItems(new List<TaoBaoItem> { Item(id + 5, nick, 0) }, nick);
+            Assert.Equal(new[] { (id + 5).ToString() }, Sql("select num_iid from TaoBaoItem where taobao_nick = @p0", nick));
         }
 
         [Theory]

@@ -209,7 +209,7 @@ namespace QuaveTro.Tests
                 Assert.Equal("10001", FormBase.CurrentUser.UserInfo.UserId);
                 UserInfo row = Row(Email);
                 Assert.Equal(row, new UserInfoProvider().GetLastUserInfoList(1).Single());
-                Assert.Equal(Password, row.Password);
+                Assert.Null(row.Password);
                 Assert.False(row.IsRememberPassword);
                 Assert.False(row.IsAutoLogin);
             }
