@@ -1263,8 +1263,8 @@ namespace QuaveTro.Main
             if (this.radioSearchAndReplace.Checked)
             {
                 // Search and replace texts are not trimmed, so spaces take part in the match. The
-                // title is returned as is only when both boxes are empty.
-                if (string.IsNullOrEmpty(this.txtSearch.Text) && string.IsNullOrEmpty(this.txtReplace.Text))
+                // title is returned as is when the search box is empty.
+                if (string.IsNullOrEmpty(this.txtSearch.Text))
                 {
                     return title;
                 }
@@ -1579,9 +1579,10 @@ namespace QuaveTro.Main
         private string GetUpdateFixTimeValue(string listTime, int index)
         {
             DateTime time;
-            // A list time that does not parse is returned unchanged, so no new date reaches that
-            // item. This includes the empty string written by the immediate and warehouse choices.
-            if (!DateTime.TryParse(listTime, out time))
+            // Only the formula shifts the item's own time: there a list time that does not parse,
+            // such as the empty string written by the immediate and warehouse choices, is returned
+            // unchanged. A new date needs no old time.
+            if (!DateTime.TryParse(listTime, out time) && !this.radioNewData.Checked)
             {
                 return listTime;
             }
@@ -1609,14 +1610,15 @@ namespace QuaveTro.Main
                 }
                 // Staggers items by their position. For example, with a time of 09:00, an interval
                 // of 30 and minutes selected, the item at index 3 gets 09:00 plus 90 minutes,
-                // which is 10:30 on the chosen date. Index 0 always keeps the chosen time.
+                // which is 10:30 on the chosen date; past midnight the date moves on. Index 0
+                // always keeps the chosen time.
                 switch (this.cmbEvery.SelectedIndex)
                 {
                     case 0:
-                        return (time2.ToString("yyyy-MM-dd ") + time3.AddMinutes(((double)(index * num))).ToString("HH:mm:ss"));
+                        return time2.Date.Add(time3.TimeOfDay).AddMinutes(((double)(index * num))).ToString("yyyy-MM-dd HH:mm:ss");
 
                     case 1:
-                        return (time2.ToString("yyyy-MM-dd ") + time3.AddHours(((double)(index * num))).ToString("HH:mm:ss"));
+                        return time2.Date.Add(time3.TimeOfDay).AddHours(((double)(index * num))).ToString("yyyy-MM-dd HH:mm:ss");
 
                     case 2:
                     {

@@ -39,15 +39,17 @@ namespace QuaveTro.Main
         {
             if (ck_close.Checked)
             {
-                IniHelper.SetIsClose("0");
-                IniHelper.SetEditPriceRemind("0");
+                if (this.formType == TipFormType.CloseForm)
+                    IniHelper.SetIsClose("0");
+                else
+                    IniHelper.SetEditPriceRemind("0");
             }
             this.DialogResult = DialogResult.OK; 
         }
 
         private void btn_close_Click(object sender, EventArgs e)
         {
-            if (ck_close.Checked)
+            if (ck_close.Checked && this.formType == TipFormType.CloseForm)
             {
                 IniHelper.SetIsClose("1");
             }

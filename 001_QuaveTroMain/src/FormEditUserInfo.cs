@@ -130,7 +130,7 @@ namespace QuaveTro.Main
             request.Session = user.Session;
             ApiClient.BeldeVanApi.ApiClient apiClient = new ApiClient.BeldeVanApi.ApiClient();
             byte[] postBytes = apiClient.GetParaBytes(request, "1.2");
-            string his = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(10) + Convert.ToChar(13);
+            string his = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(13) + Convert.ToChar(10);
             this.webBrowser1.Navigate(UrlAddress.BeldeVanApiUrl, "", postBytes, his);
         }
 
@@ -149,6 +149,10 @@ namespace QuaveTro.Main
                     System.Timers.Timer timer_sign = new System.Timers.Timer(2000);
                     timer_sign.Elapsed += new System.Timers.ElapsedEventHandler(delegate(object theObject, ElapsedEventArgs theEvent)
                     {
+                        // One tick: the timer goes, and a form that is closed already is left alone.
+                        timer_sign.Dispose();
+                        if (Temp.IsDisposed)
+                            return;
                         Temp.BeginInvoke(new Action(() =>
                         {
                             timer_sign.Stop();
@@ -169,13 +173,17 @@ namespace QuaveTro.Main
             webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(delegate(object sender, WebBrowserDocumentCompletedEventArgs e)
             {
                 string url_s = e.Url.ToString();
-                if (url_s.IndexOf("www.matrix.vendor.example/index.php/plugins/login/login.taobao.php/callback/node_type/taobao") > -1
-                    || url_s.IndexOf("sws.sandbox.example/index.php/plugins/login/login.taobao.php/callback/node_type/taobao") > -1
+                if ((url_s.IndexOf("www.matrix.vendor.example/index.php/plugins/login/login.taobao.php/callback/node_type/taobao") > -1
+                    || url_s.IndexOf("sws.sandbox.example/index.php/plugins/login/login.taobao.php/callback/node_type/taobao") > -1)
                     && webBrowser1.Document.Body.InnerText.IndexOf("登陆成功") > -1 )
                 {
                     System.Timers.Timer timer_sign = new System.Timers.Timer(2000);
                     timer_sign.Elapsed += new System.Timers.ElapsedEventHandler(delegate(object theObject, ElapsedEventArgs theEvent)
                     {
+                        // One tick: the timer goes, and a form that is closed already is left alone.
+                        timer_sign.Dispose();
+                        if (Temp.IsDisposed)
+                            return;
                         Temp.BeginInvoke(new Action(() =>
                         {
                             timer_sign.Stop();
@@ -191,7 +199,7 @@ namespace QuaveTro.Main
         {
             ApiClient.BeldeVanApi.Domain.UserSigninInfo user = FormBase.CurrentUser.UserInfo;
             string post_string = string.Format(@"u={0}&s={1}&o={2}", user.UserId, user.Session, value);
-            string his = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(10) + Convert.ToChar(13);
+            string his = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(13) + Convert.ToChar(10);
             byte[] postBytes = System.Text.Encoding.UTF8.GetBytes(post_string);
             this.webBrowser1.Navigate(UrlAddress.OrderUrl, "", postBytes, his);
         }
@@ -226,7 +234,7 @@ namespace QuaveTro.Main
             byte[] post = null;
             if (type.Equals("post"))
             {
-                head = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(10) + Convert.ToChar(13);
+                head = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(13) + Convert.ToChar(10);
                 if (!string.IsNullOrEmpty(postData))
                 {
                     post = Encoding.UTF8.GetBytes(postData);

@@ -264,7 +264,7 @@ namespace QuaveTro.Main
         {
             ComboBoxEdit editor = sender as ComboBoxEdit;
             // SelectedItem is null when the editor is cleared, which resets the row's template to
-            // id 0 with an empty name.
+            // id 0 with an empty name. Either change is saved at once.
             MyComBoxItem myComBox = editor.SelectedItem as MyComBoxItem;
             Good goods = this.gridViewStock.GetRow(this.gridViewStock.FocusedRowHandle) as Good;
 
@@ -274,13 +274,12 @@ namespace QuaveTro.Main
             {
                 goods.postage_id = 0;
                 goods.postage_name = "";
+                DBProvider.Instance.SaveChanges();
             }
             else
             {
                 goods.postage_id = int.Parse(myComBox.Id);
                 goods.postage_name = myComBox.Name;
-                // Changes are saved only when a template is picked; a cleared template stays in
-                // memory until some later save.
                 DBProvider.Instance.SaveChanges();
             }
         }
@@ -301,7 +300,8 @@ namespace QuaveTro.Main
                 
                 // The checked item's value holds the package id written by IniPackage.
                 whReq.PackageId = int.Parse(item.Value.ToString());
-                // A failed download is swallowed so the loop moves on to the next checked package.
+                // A failed download is logged and named to the user, and the loop moves on to the
+                // next checked package.
                 try
                 {
                     client = new ApiClient.BeldeVanApi.ApiClient();
@@ -315,9 +315,10 @@ namespace QuaveTro.Main
                     }
                     DBProvider.Instance.SaveChanges();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    AppLog.WriteError(ex, "");
+                    FormBase.ShowMessageBox(item.Description + " 下载失败");
                 }
 
             }

@@ -297,7 +297,7 @@ namespace QuaveTro.Main
                             // An item with SKUs gets a warning before its price changes. The saved
                             // setting decides: "0" applies the price without asking, "2" means the
                             // last warning was refused and is switched back to "1" without
-                            // applying the price, anything else shows the dialog.
+                            // applying the price or marking the item, anything else shows the dialog.
                             if (model.Skus.Count > 0)
                             {
                                 string editMsg = IniHelper.GetEditPriceRemind();
@@ -310,6 +310,8 @@ namespace QuaveTro.Main
                                 else if (editMsg.Equals("2"))
                                 {
                                     IniHelper.SetEditPriceRemind("1");
+                                    SetGridViewCellValue(e.RowHandle, "EditFlag", model.edit_flag);
+                                    return;
                                 }
                                 else
                                 {
@@ -324,8 +326,10 @@ namespace QuaveTro.Main
                                     {
                                         IniHelper.SetEditPriceRemind("2");
                                         // On refusal the grid cell goes back to the stored price;
-                                        // this raises this handler again for PriceDec.
+                                        // this raises this handler again for PriceDec, which gives
+                                        // the row back its stored flag.
                                         SetGridViewCellValue(e.RowHandle, "PriceDec", model.price);
+                                        return;
                                     }
                                 }
                             }
@@ -531,6 +535,7 @@ namespace QuaveTro.Main
                     good.seller_names = areaForm.sb.ToString();
                     DBProvider.Instance.SaveChanges();
                 }
+                areaForm.Dispose();
             }
         }
         #endregion

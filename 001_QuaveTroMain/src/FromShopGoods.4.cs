@@ -121,6 +121,7 @@ namespace QuaveTro.Main
             }
             if (formBatchEdit.ShowDialog() == DialogResult.OK)
                 BindGridDataStock();
+            formBatchEdit.Dispose();
         }
 
         private void btnEditArea_Properties_ButtonPressed(object sender, ButtonPressedEventArgs e)
@@ -130,6 +131,7 @@ namespace QuaveTro.Main
             {
                 this.btnEditArea.Text = formArea.selectArea;
             }
+            formArea.Dispose();
         }
 
         private void gridViewStock_CustomDrawColumnHeader(object sender, ColumnHeaderCustomDrawEventArgs e)
@@ -260,10 +262,10 @@ namespace QuaveTro.Main
                     {
                         case "stock":
                             var gdInfo = gridView.GetRow(i) as Good;
-                            // The counter grows while selecting and stays 0 while clearing, which
-                            // keeps it in step with the header drawing.
+                            // The counter is the number of rows selected so far and stays 0 while
+                            // clearing, which keeps it in step with the header drawing.
                             if (checkedState)
-                                selectedCountSotck++;
+                                selectedCountSotck = i + 1;
                             else
                                 selectedCountSotck = 0;
                             gdInfo.SelectFlag = checkedState;
@@ -271,7 +273,7 @@ namespace QuaveTro.Main
                         case "onLine":
                             var gdInfo2 = gridView.GetRow(i) as TS.Domain.Item;
                             if (checkedState)
-                                selectedCountOnLine++;
+                                selectedCountOnLine = i + 1;
                             else
                                 selectedCountOnLine = 0;
                             gdInfo2.CheckFlag = checkedState;
@@ -294,7 +296,9 @@ namespace QuaveTro.Main
 
             var time = timegetRsp.Time;
             var yesterday = DateTime.Now;
-            DateTime.TryParse(time, out yesterday);
+            // Without a server time that parses, the local clock is used.
+            if (!DateTime.TryParse(time, out yesterday))
+                yesterday = DateTime.Now;
             int hours = (int)unDetecthours.Value;
 
             // The cutoff uses the marketplace server time, not the local clock. With server time

@@ -887,6 +887,7 @@ namespace QuaveTro.Main
             this.tao_profits.Name = "tao_profits";
             this.tao_profits.OptionsColumn.AllowEdit = false;
             this.tao_profits.UnboundExpression = "[PriceDec] - [MemberPrice]";
+            this.tao_profits.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
             this.tao_profits.Visible = true;
             this.tao_profits.VisibleIndex = 5;
             this.tao_profits.Width = 70;

@@ -356,10 +356,9 @@ namespace QuaveTro.Main
             {
                 return string.Empty;
             }
-            // This is a substring match on the comma list of IDs. A category whose Cid text
-            // appears inside a longer ID is also matched, and names come out in sellerCatList
-            // order rather than the order of sellerCids.
-            var temp = sellerCatList.Where(t => sellerCids.Contains(t.Cid.ToString()));
+            // Each ID of the comma list must equal a category's Cid, and names come out in
+            // sellerCatList order rather than the order of sellerCids.
+            var temp = sellerCatList.Where(t => sellerCids.Split(',').Contains(t.Cid.ToString()));
             StringBuilder sb = new StringBuilder();
             foreach (var item in temp.ToList())
             {
@@ -393,8 +392,8 @@ namespace QuaveTro.Main
             while (true)
             {
                 // The first page always runs so TotalResults is known; later pages stop once the
-                // running count reaches it. A page that throws leaves pageNo unchanged, so the
-                // same page is retried with no limit on attempts.
+                // running count reaches it. A page that throws ends the download with its error,
+                // before anything is stored.
                 if (pageNo != 1 && showCount >= itemCount)//当大于或此页大于或等于总页数，是循环推出
                 {
                     break;
@@ -435,13 +434,14 @@ namespace QuaveTro.Main
                 catch (Exception ex)
                 {
                     AppLog.WriteError(ex, "");
+                    throw;
                 }
             }
 
             ItemsListGetRequest req1 = new ItemsListGetRequest();
             // Detail fields are fetched in batches of at most MAX_DETAIL_PAGE_SIZE IDs per call. A
-            // failed batch is logged and skipped, so its items are missing from allSaleItems with
-            // no error reported to the user.
+            // failed batch is logged and ends the download with its error, so no list that lacks
+            // its items is stored or shown.
             req1.Fields = "detail_url,num_iid,title,type,cid,seller_cids,num,valid_thru,list_time,delist_time,price,post_fee,express_fee,ems_fee,freight_payer,has_showcase,approve_status,postage_id,outer_id,sku.properties,sku.price";
             foreach (var item in listNumIids)
             {
@@ -454,6 +454,7 @@ namespace QuaveTro.Main
                 catch (Exception ex)
                 {
                     AppLog.WriteError(ex, "");
+                    throw;
                 }
             }
         }
@@ -518,6 +519,7 @@ namespace QuaveTro.Main
                     catch (Exception ex)
                     {
                         AppLog.WriteError(ex, "");
+                        throw;
                     }
                 }
 
@@ -560,6 +562,7 @@ namespace QuaveTro.Main
                     catch (Exception ex)
                     {
                         AppLog.WriteError(ex, "");
+                        throw;
                     }
                 }
             }

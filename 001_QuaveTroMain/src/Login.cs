@@ -118,7 +118,7 @@ namespace QuaveTro.Main
             txt_Password.Text = string.Empty;
             lab_tip_clear();
 
-            UserInfo userInfo = userList.Where(t => t.EmailName == cmb_Email.SelectedText).FirstOrDefault();
+            UserInfo userInfo = userList.Where(t => t.EmailName == cmb_Email.Text).FirstOrDefault();
             if (userInfo != null)
             {
                 if (userInfo.IsRememberPassword != null)

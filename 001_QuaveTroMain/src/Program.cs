@@ -33,6 +33,7 @@ namespace QuaveTro.Main
                     Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
                     Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
 
+                    Application.EnableVisualStyles();
                     //打开主Form
                     AppPerformance.ShowLoadForm();
                     AppLog.WriteLog(DateTime.Now.ToString() + "启动运行", "");
@@ -41,7 +42,6 @@ namespace QuaveTro.Main
                     // handler runs.
                     AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
-                    Application.EnableVisualStyles();
                     Application.Run(new FormMain());
                 }
             }

@@ -270,14 +270,6 @@ namespace DevExpress.XtraEditors
             get { return SelectedIndex >= 0 ? value : null; }
         }
 
-        /// <summary>
-        /// While a value is being set the whole text counts as selected, as in a Windows combo box.
-        /// </summary>
-        public string SelectedText
-        {
-            get { return syncing ? Box.Text : Box.SelectedText; }
-        }
-
         public override object EditValue
         {
             get { return value; }

@@ -139,7 +139,7 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get; set; }
     }
 
-    /// <summary>A grid column: the property FieldName of the row objects, or UnboundExpression when there is no such property.</summary>
+    /// <summary>A grid column: the property FieldName of the row objects, or, when there is no such property and UnboundType is set, UnboundExpression.</summary>
     public class GridColumn
     {
         bool visible;
@@ -338,7 +338,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return property.GetValue(row, null);
             }
             GridColumn column = Columns.FirstOrDefault(c => c.FieldName == fieldName);
-            return column == null ? null : Evaluate(rowHandle, column.UnboundExpression);
+            return column == null || column.UnboundType == UnboundColumnType.Bound ? null : Evaluate(rowHandle, column.UnboundExpression);
         }
 
         /// <summary>Writes the value, converted to the property's type, and raises CellValueChanged.</summary>

@@ -209,7 +209,7 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.Data
 {
-    public enum UnboundColumnType { Decimal, String }
+    public enum UnboundColumnType { Bound, Decimal, String }
 }
 
 namespace DevExpress.Skins

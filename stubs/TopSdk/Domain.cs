@@ -63,12 +63,6 @@ namespace Top.Api.Domain
             }
             set { Price = value.ToString(CultureInfo.InvariantCulture); }
         }
-
-        /// <summary>Profit: price less member (cost) price.</summary>
-        public decimal Profile
-        {
-            get { return PriceDec - MemberPrice; }
-        }
     }
 
     public class Sku

@@ -181,12 +181,14 @@ namespace QuaveTro.Tests
         [InlineData(2, "date", 0, 0, "2030-01-02 08:30:00|2030-01-02 08:30:00|2030-01-02 08:30:00")]
         [InlineData(2, "every", 30, 0, "2030-01-02 09:00:00|2030-01-02 09:30:00|2030-01-02 10:00:00")]
         [InlineData(2, "every", 2, 1, "2030-01-02 09:00:00|2030-01-02 11:00:00|2030-01-02 13:00:00")]
+        [InlineData(2, "every", 8, 1, "2030-01-02 09:00:00|2030-01-02 17:00:00|2030-01-03 01:00:00")]
         [InlineData(2, "every", 2, 2, "2030-01-02 09:00:00|2030-01-04 09:00:00|2030-01-06 09:00:00")]
-        [InlineData(2, "formula", 3, 0, "2025-06-04 10:00:00|2025-06-05 11:00:00|2025-06-06 12:00:00")]
-        [InlineData(2, "formula", 1, 1, "2025-05-31 10:00:00|2025-06-01 11:00:00|2025-06-02 12:00:00")]
+        [InlineData(2, "formula", 3, 0, "|2025-06-05 11:00:00|2025-06-06 12:00:00")]
+        [InlineData(2, "formula", 1, 1, "|2025-06-01 11:00:00|2025-06-02 12:00:00")]
         public void ListTimeIsClearedSetStaggeredOrShifted(int start, string mode, int amount, int unit, string expected)
         {
-            Good[] goods = { new Good { list_time = "2025-06-01 10:00:00" }, new Good { list_time = "2025-06-02 11:00:00" }, new Good { list_time = "2025-06-03 12:00:00" } };
+            // The first good was set to go on sale at once, so it has no list time.
+            Good[] goods = { new Good { list_time = "" }, new Good { list_time = "2025-06-02 11:00:00" }, new Good { list_time = "2025-06-03 12:00:00" } };
             var rows = RunOnGoods(BatchEditOption.stock_inorout, f =>
             {
                 Sg.F<ComboBoxEdit>(f, "cmbStartTime").SelectedIndex = start;

@@ -554,6 +554,7 @@ namespace QuaveTro.Tests
                 var view = Sg.F<GridView>(shop, "gridViewOnLine");
                 view.SetRowCellValue(Sg.Row(shop, id), "Title", "改名" + u);
                 view.SetRowCellValue(Sg.Row(shop, id), "MemberPrice", 66.5m);
+                Assert.Equal(33.5m, view.GetRowCellValue(Sg.Row(shop, id), "Profile"));
                 view.SetRowCellValue(Sg.Row(shop, id), "PostageName", "标准运费");
                 Assert.Equal(new[] { "FormArea" }, Sg.Dialogs<FormArea>(() => Call(shop, "gridViewOnLine_RowCellClick", view, new RowCellClickEventArgs(Sg.Row(shop, id), Sg.F<DevExpress.XtraGrid.Columns.GridColumn>(shop, "tao_sellercidnames"))), f => Sg.PickCats(f, "5", "6")));
                 Item item = Sg.Items(shop)[Sg.Row(shop, id)];
@@ -573,6 +574,7 @@ namespace QuaveTro.Tests
         {
             long id = Sg.Item("改价" + Sg.Uid(), skus: skus);
             IniHelper.SetEditPriceRemind(remind);
+            IniHelper.SetIsClose("");
             var titles = new List<string>();
             using (var shop = Sg.Open())
             {
@@ -591,6 +593,7 @@ namespace QuaveTro.Tests
             Assert.Equal(answer == null ? new string[0] : new[] { "价格修改提示|保存|取消" }, titles);
             Assert.Equal(saved, Sg.Str("select price from TaoBaoItem where num_iid = " + id));
             Assert.Equal(remindAfter, IniHelper.GetEditPriceRemind());
+            Assert.Equal("", IniHelper.GetIsClose());
         }
 
         [Theory]
@@ -773,6 +776,21 @@ namespace QuaveTro.Tests
                 Assert.Empty(Sg.Boxes(() => Call(shop, "btnView_Click", shop, EventArgs.Empty)));
                 Assert.Equal(2, Sg.F<DevExpress.XtraTab.XtraTabControl>(shop, "xtraTabShopGoods").SelectedTabPageIndex);
                 Assert.Equal(hidden, Sg.Items(shop).Select(i => i.NumIid));
+
+                // Without the shop's time the local clock sets the cutoff; with every search failing, no item is found.
+                System.Net.WebRequest.RegisterPrefix(UrlAddress.TaoBaoTopApiUrl, new ServerDown());
+                ServerDown.On = true;
+                try
+                {
+                    Call(shop, "btnInspection_Click", shop, EventArgs.Empty);
+                }
+                finally
+                {
+                    ServerDown.On = false;
+                }
+                int sale = Sg.F<List<Item>>(shop, "allSaleItems").Count;
+                Assert.Equal(sale, Sg.F<List<Item>>(shop, "allSaleItems").Count(i => i.EditFlag == "unSearched"));
+                Assert.EndsWith(" 检测到" + sale + "个宝贝不能被正常搜索到", Sg.F<LabelControl>(shop, "lblContent").Text);
             }
         }
     }

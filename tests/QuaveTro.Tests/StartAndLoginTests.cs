@@ -48,19 +48,6 @@ namespace QuaveTro.Tests
             IniHelper.WriteToIni(section, key, value);
         }
 
-        /// <summary>While On, the vendor API's requests go to a port where nothing listens.</summary>
-        class ServerDown : IWebRequestCreate
-        {
-            public static bool On;
-
-            static readonly IWebRequestCreate Http = (IWebRequestCreate)Activator.CreateInstance(typeof(HttpWebRequest).Assembly.GetType("System.Net.HttpRequestCreator"), true);
-
-            public WebRequest Create(Uri uri)
-            {
-                return Http.Create(On ? new Uri("http://127.0.0.1:9/api") : uri);
-            }
-        }
-
         /// <summary>Runs action answering every modal form: message boxes are closed (their text recorded), other forms are recorded by title and handed to answer.</summary>
         static List<string> Dialogs(Action action, Action<Form> answer = null)
         {
@@ -436,7 +423,7 @@ namespace QuaveTro.Tests
                 Assert.Equal(staysOpen, args.Cancel);
                 Assert.Equal(staysOpen ? FormWindowState.Minimized : FormWindowState.Normal, main.WindowState);
                 Assert.Equal(after, IniHelper.GetIsClose());
-                Assert.Equal(button == "btn_min_Click" && dontAsk ? "0" : "1", IniHelper.GetEditPriceRemind());
+                Assert.Equal("1", IniHelper.GetEditPriceRemind());
             }
         }
 

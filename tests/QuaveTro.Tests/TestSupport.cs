@@ -116,6 +116,19 @@ namespace QuaveTro.Tests
             return count;
         }
 
+        /// <summary>Registered for a service's URL: while On, its requests go to a port where nothing listens.</summary>
+        public class ServerDown : IWebRequestCreate
+        {
+            public static bool On;
+
+            static readonly IWebRequestCreate Http = (IWebRequestCreate)Activator.CreateInstance(typeof(HttpWebRequest).Assembly.GetType("System.Net.HttpRequestCreator"), true);
+
+            public WebRequest Create(Uri uri)
+            {
+                return Http.Create(On ? new Uri("http://127.0.0.1:9/api") : uri);
+            }
+        }
+
         public static string ProgramDir
         {
             get { return Application.StartupPath; }
