@@ -22,6 +22,7 @@ namespace QuaveTro.Main
         #region 成员\方法
 
         string emailForLogin = "";
+        bool autoLoginPostedAgain = false;
 
         public FormEditUserInfo(string url, string editObj, string value="")
         {
@@ -377,9 +378,11 @@ namespace QuaveTro.Main
                 this.webBrowser1.Visible = true;
                 
             }
-            else if (e.Url.AbsoluteUri.StartsWith(UrlAddress.WWAutoLoginFailureUrl))
+            else if (e.Url.AbsoluteUri.StartsWith(UrlAddress.WWAutoLoginFailureUrl) && !autoLoginPostedAgain)
             {
+                // The sign-in is posted again once; a second failure shows its page.
                 e.Cancel = true;
+                autoLoginPostedAgain = true;
                 taobaoLogin();
             }
         }

@@ -478,6 +478,7 @@ namespace QuaveTro.Main
             {
                 gridItems.RefreshDataSource();
             }
+            formBatchEdit.Dispose();
         }
         #region 仓库中的宝贝
         #region 出售中的商品

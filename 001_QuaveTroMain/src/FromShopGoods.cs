@@ -321,8 +321,9 @@ namespace QuaveTro.Main
                 MyComBoxItem myItem = new MyComBoxItem(item.PostageId.ToString(), item.Name);
                 ComboBoxStock.Items.Add(myItem);
             }
-            // The handler is added again on every call, so after repeated downloads one selection
-            // change runs ComboBoxStock_SelectedIndexChanged several times.
+            // Removed first, so that after repeated downloads one selection change still runs
+            // ComboBoxStock_SelectedIndexChanged once.
+            ComboBoxStock.SelectedIndexChanged -= ComboBoxStock_SelectedIndexChanged;
             ComboBoxStock.SelectedIndexChanged += ComboBoxStock_SelectedIndexChanged;
 
 
