@@ -393,8 +393,8 @@ namespace QuaveTro.Main
             while (true)
             {
                 // The first page always runs so TotalResults is known; later pages stop once the
-                // running count reaches it. A page that throws ends the download with its error,
-                // before anything is stored.
+                // running count reaches it. A page that fails, or that the shop answers with an
+                // error, ends the download with its error before anything is stored.
                 if (pageNo != 1 && showCount >= itemCount)//当大于或此页大于或等于总页数，是循环推出
                 {
                     break;
@@ -404,6 +404,8 @@ namespace QuaveTro.Main
                     StringBuilder sb = new StringBuilder();
                     req.PageNo = (long)pageNo;
                     rsp = client.Execute<ItemsOnsaleGetResponse>(req, FormBase.CurrentTaobaoUserInfo.UserInfo.Session);
+                    if (rsp.IsError)
+                        throw new Exception(rsp.ErrMsg);
                     int count = 0;
                     itemCount = (long)rsp.TotalResults;
                     showCount += rsp.Items.Count;
@@ -441,8 +443,8 @@ namespace QuaveTro.Main
 
             ItemsListGetRequest req1 = new ItemsListGetRequest();
             // Detail fields are fetched in batches of at most MAX_DETAIL_PAGE_SIZE IDs per call. A
-            // failed batch is logged and ends the download with its error, so no list that lacks
-            // its items is stored or shown.
+            // failed or refused batch is logged and ends the download with its error, so no list
+            // that lacks its items is stored or shown.
             req1.Fields = "detail_url,num_iid,title,type,cid,seller_cids,num,valid_thru,list_time,delist_time,price,post_fee,express_fee,ems_fee,freight_payer,has_showcase,approve_status,postage_id,outer_id,sku.properties,sku.price";
             foreach (var item in listNumIids)
             {
@@ -450,6 +452,8 @@ namespace QuaveTro.Main
                 {
                     req1.NumIids = item;
                     ItemsListGetResponse rsp1 = client.Execute<ItemsListGetResponse>(req1, FormBase.CurrentTaobaoUserInfo.UserInfo.Session);
+                    if (rsp1.IsError)
+                        throw new Exception(rsp1.ErrMsg);
                     allSaleItems.AddRange(rsp1.Items);
                 }
                 catch (Exception ex)
@@ -495,6 +499,8 @@ namespace QuaveTro.Main
                         StringBuilder sb = new StringBuilder();
                         req.PageNo = (long)pageNo;
                         rsp = client.Execute<ItemsInventoryGetResponse>(req, FormBase.CurrentTaobaoUserInfo.UserInfo.Session);
+                        if (rsp.IsError)
+                            throw new Exception(rsp.ErrMsg);
                         int count = 0;
                         itemCount = (long)rsp.TotalResults;
                         showCount += rsp.Items.Count;
@@ -532,6 +538,8 @@ namespace QuaveTro.Main
                     {
                         req1.NumIids = item;
                         ItemsListGetResponse rsp1 = client.Execute<ItemsListGetResponse>(req1, FormBase.CurrentTaobaoUserInfo.UserInfo.Session);
+                        if (rsp1.IsError)
+                            throw new Exception(rsp1.ErrMsg);
                         foreach (var invertoryItem in rsp1.Items)
                         {
                             bool isExsit = false;

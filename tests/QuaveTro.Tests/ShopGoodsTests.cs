@@ -545,6 +545,18 @@ namespace QuaveTro.Tests
         }
 
         [Fact]
+        public void DownloadWithASessionTheShopRefusesStopsWithItsErrorAndKeepsTheStoredItems()
+        {
+            long id = Sg.Item("留" + Sg.Uid());
+            using (var shop = Sg.Open())
+            {
+                FormBase.CurrentTaobaoUserInfo.UserInfo.Session = "6100" + Guid.NewGuid().ToString("N");
+                Assert.Equal("Invalid session", Assert.ThrowsAny<Exception>(() => Sg.Download(shop)).Message);
+            }
+            Assert.Equal(1L, Sg.Sql("select count(*) from TaoBaoItem where num_iid = " + id));
+        }
+
+        [Fact]
         public void OnlineGridEditsOfTitleCostPostageAndCategoryAreSaved()
         {
             string u = Sg.Uid();
