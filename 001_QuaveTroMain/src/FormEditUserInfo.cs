@@ -156,7 +156,6 @@ namespace QuaveTro.Main
                             return;
                         Temp.BeginInvoke(new Action(() =>
                         {
-                            timer_sign.Stop();
                             this.Close();
                         }));
                     });
@@ -187,7 +186,6 @@ namespace QuaveTro.Main
                             return;
                         Temp.BeginInvoke(new Action(() =>
                         {
-                            timer_sign.Stop();
                             this.Close();
                         }));
                     });

@@ -274,14 +274,13 @@ namespace QuaveTro.Main
             {
                 goods.postage_id = 0;
                 goods.postage_name = "";
-                DBProvider.Instance.SaveChanges();
             }
             else
             {
                 goods.postage_id = int.Parse(myComBox.Id);
                 goods.postage_name = myComBox.Name;
-                DBProvider.Instance.SaveChanges();
             }
+            DBProvider.Instance.SaveChanges();
         }
 
         /// <summary>

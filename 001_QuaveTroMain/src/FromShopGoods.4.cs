@@ -295,7 +295,7 @@ namespace QuaveTro.Main
             TS.Response.TimeGetResponse timegetRsp = client.Execute(timeReq);
 
             var time = timegetRsp.Time;
-            var yesterday = DateTime.Now;
+            DateTime yesterday;
             // Without a server time that parses, the local clock is used.
             if (!DateTime.TryParse(time, out yesterday))
                 yesterday = DateTime.Now;
