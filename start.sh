@@ -12,8 +12,8 @@ server=$!
 trap 'kill $server 2>/dev/null || true' EXIT
 for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8765) 2>/dev/null && break; sleep 0.2; done
 # Beside the program, under a name whose ini file is the program's own (stubs/TaobaoLogin/Program.cs).
-cp stubs/TaobaoLogin/bin/Debug/net48/TaobaoLogin.exe 001_QuaveTroMain/bin/Debug/net48/QuaveTro.Main.TaobaoLogin
-cd 001_QuaveTroMain/bin/Debug/net48
+cp stubs/TaobaoLogin/bin/Debug/net48/TaobaoLogin.exe QuaveTro.Main/bin/Debug/net48/QuaveTro.Main.TaobaoLogin
+cd QuaveTro.Main/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then
     MONO_IOMAP=all mono QuaveTro.Main.TaobaoLogin
 else
