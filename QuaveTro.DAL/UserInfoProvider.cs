@@ -9,9 +9,7 @@ namespace QuaveTro.DAL
 
         public IQueryable<UserInfo> GetLastUserInfoList(int count)
         {
-            var list = DBProvider.Instance.UserInfoes.Where(t => t.Mac == mac).OrderByDescending(t => t.LastLoginTime).Take(count);
-
-            return list;
+            return DBProvider.Instance.UserInfoes.Where(t => t.Mac == mac).OrderByDescending(t => t.LastLoginTime).Take(count);
 
 
         }
@@ -26,7 +24,7 @@ namespace QuaveTro.DAL
             try
             {
                 var mac = QuaveTro.Common.HostHelper.getLocalMac();
-                UserInfo log = new UserInfo()
+                UserInfo userInfo = new UserInfo()
                 {
                     EmailName = emailName,
                     // The password itself is kept only when the user asks to remember it.
@@ -38,7 +36,7 @@ namespace QuaveTro.DAL
                     LastLoginTime = DateTime.Now,
                     Mac = mac
                 };
-                DBProvider.Instance.UserInfoes.AddObject(log);
+                DBProvider.Instance.UserInfoes.AddObject(userInfo);
                 DBProvider.Instance.SaveChanges();
 
                 AppLog.WriteLog("用户" + emailName + "添加成功，是否记住密码" + isRememberPwd + "，是否自动登录" + isAutoLogin + "~~");
