@@ -22,14 +22,14 @@ namespace QuaveTro.DAL
         /// All packages are saved in one SaveChanges. A non-numeric PackageId throws before that
         /// call, so the method returns false; on any failure the packages added so far leave the context.
         /// </summary>
-        public bool Add(List<PackageInfo> modelist,int supplier_id)
+        public bool Add(List<PackageInfo> modelList,int supplier_id)
         {
             try
             {
-                foreach (PackageInfo model in modelist)
+                foreach (PackageInfo model in modelList)
                 {
                     // month has no zero padding, so a March creation time gives "<year>年3月".
-                    Package m = new Package()
+                    Package package = new Package()
                     {
                         package_id = int.Parse(model.PackageId),
                         package_name = model.PackageName,
@@ -40,7 +40,7 @@ namespace QuaveTro.DAL
                         status = 0
                     };
 
-                    DBProvider.Instance.Packages.AddObject(m);
+                    DBProvider.Instance.Packages.AddObject(package);
                 }
 
                 DBProvider.Instance.SaveChanges();

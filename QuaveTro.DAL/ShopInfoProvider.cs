@@ -25,18 +25,18 @@ namespace QuaveTro.DAL
         {
             try
             {
-                ShopInfo tempEntity = GetShopInfo(entity.taobao_nick);
-                if (tempEntity == null)
+                ShopInfo existingShop = GetShopInfo(entity.taobao_nick);
+                if (existingShop == null)
                     DBProvider.Instance.ShopInfoes.AddObject(entity);
                 else
                 {
-                    tempEntity.ems_fee = entity.ems_fee;
-                    tempEntity.express_fee = entity.express_fee;
-                    tempEntity.is_xinpin = entity.is_xinpin;
-                    tempEntity.location = entity.location;
-                    tempEntity.post_fee = entity.post_fee;
-                    tempEntity.valid_thru = entity.valid_thru;
-                    tempEntity.type = entity.type;
+                    existingShop.ems_fee = entity.ems_fee;
+                    existingShop.express_fee = entity.express_fee;
+                    existingShop.is_xinpin = entity.is_xinpin;
+                    existingShop.location = entity.location;
+                    existingShop.post_fee = entity.post_fee;
+                    existingShop.valid_thru = entity.valid_thru;
+                    existingShop.type = entity.type;
                 }
 
                 DBProvider.Instance.SaveChanges();
