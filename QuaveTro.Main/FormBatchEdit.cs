@@ -117,67 +117,67 @@ namespace QuaveTro.Main
             {
                 foreach (Good good in this.goodsList)
                 {
-                    BatchEditProxy item = new BatchEditProxy();
-                    item.Title = good.title;
+                    BatchEditProxy proxy = new BatchEditProxy();
+                    proxy.Title = good.title;
                     switch (this.editOption)
                     {
                         case BatchEditOption.宝贝名称:
-                            item.CurrentValue = good.title;
+                            proxy.CurrentValue = good.title;
                             break;
 
                         case BatchEditOption.价格:
-                            item.CurrentValue = Convert.ToString(good.price);
+                            proxy.CurrentValue = Convert.ToString(good.price);
                             break;
 
                         case BatchEditOption.店铺类目:
-                            item.CurrentValue = good.seller_names;
+                            proxy.CurrentValue = good.seller_names;
                             break;
 
                         case BatchEditOption.邮费模板:
-                            item.CurrentValue = good.postage_name;
+                            proxy.CurrentValue = good.postage_name;
                             break;
 
                         case BatchEditOption.运费承担方式:
-                            item.CurrentValue = good.freight_payer;
+                            proxy.CurrentValue = good.freight_payer;
                             break;
                     }
-                    this.proxyList.Add(item);
+                    this.proxyList.Add(proxy);
                 }
                 this.gridControl1.DataSource = this.proxyList;
             }
             else
             {
-                foreach (Item item3 in this.itemList)
+                foreach (Item item in this.itemList)
                 {
-                    BatchEditProxy proxy2 = new BatchEditProxy();
-                    proxy2.Title = item3.Title;
+                    BatchEditProxy proxy = new BatchEditProxy();
+                    proxy.Title = item.Title;
                     switch (this.editOption)
                     {
                         case BatchEditOption.宝贝名称:
-                            proxy2.CurrentValue = item3.Title;
+                            proxy.CurrentValue = item.Title;
                             break;
 
                         case BatchEditOption.价格:
-                            proxy2.CurrentValue = item3.Price;
+                            proxy.CurrentValue = item.Price;
                             break;
 
                         case BatchEditOption.店铺类目:
-                            proxy2.CurrentValue = item3.SellerCidNames;
+                            proxy.CurrentValue = item.SellerCidNames;
                             break;
 
                         case BatchEditOption.邮费模板:
-                            proxy2.CurrentValue = item3.PostageName;
+                            proxy.CurrentValue = item.PostageName;
                             break;
 
                         case BatchEditOption.定时:
-                            proxy2.CurrentValue = string.Format("{0}({1})", item3.ApproveStatusStr, item3.ListTime);
+                            proxy.CurrentValue = string.Format("{0}({1})", item.ApproveStatusStr, item.ListTime);
                             break;
 
                         case BatchEditOption.运费承担方式:
-                            proxy2.CurrentValue = item3.FreightPayerStr;
+                            proxy.CurrentValue = item.FreightPayerStr;
                             break;
                     }
-                    this.proxyList.Add(proxy2);
+                    this.proxyList.Add(proxy);
                 }
                 this.gridControl1.DataSource = this.proxyList;
             }
@@ -194,7 +194,7 @@ namespace QuaveTro.Main
             {
                 if (this.BatchEditSave())
                 {
-                    // For the offline path UpdateSotck has already called SaveChanges. This call
+                    // For the offline path UpdateStock has already called SaveChanges. This call
                     // persists the online path's changes to TaoBaoItem entities.
                     DBProvider.Instance.SaveChanges();
                     // The proxies' ModifyValue was set during the save. Refresh redraws the grid
@@ -238,7 +238,7 @@ namespace QuaveTro.Main
             {
                 return this.OnlineBatchEditSave();
             }
-            return this.UpdateSotck();
+            return this.UpdateStock();
         }
 
         private void cmbStartTime_SelectedIndexChanged(object sender, EventArgs e)
@@ -329,10 +329,10 @@ namespace QuaveTro.Main
                     this.tabPageFreightPayer.PageVisible = true;
                     // The ids "buyer" and "seller" are the values written to FreightPayer and
                     // freight_payer. The names are only for display.
-                    MyComBoxItem item2 = new MyComBoxItem("buyer", "买家承担运费");
-                    this.cmbFreightPayer.Properties.Items.Add(item2);
-                    item2 = new MyComBoxItem("seller", "卖家承担运费");
-                    this.cmbFreightPayer.Properties.Items.Add(item2);
+                    MyComBoxItem item = new MyComBoxItem("buyer", "买家承担运费");
+                    this.cmbFreightPayer.Properties.Items.Add(item);
+                    item = new MyComBoxItem("seller", "卖家承担运费");
+                    this.cmbFreightPayer.Properties.Items.Add(item);
                     this.cmbFreightPayer.SelectedIndex = 0;
                     break;
                 }
@@ -1034,8 +1034,7 @@ namespace QuaveTro.Main
 
         private void radioButton_CheckedChanged(object sender, EventArgs e)
         {
-            RadioButton check = sender as RadioButton;
-            this.SetRadioButton(check);
+            this.SetRadioButton(sender as RadioButton);
         }
 
         /// <summary>
@@ -1315,8 +1314,7 @@ namespace QuaveTro.Main
         {
             if (this.radioNewPrice.Checked)
             {
-                decimal num = this.spinNewPrice.Value;
-                return decimal.Parse(num.ToString());
+                return decimal.Parse(this.spinNewPrice.Value.ToString());
             }
             if (this.radioPrice.Checked)
             {
@@ -1375,9 +1373,9 @@ namespace QuaveTro.Main
         {
             for (int i = 0; i < this.goodsList.Count; i++)
             {
-                decimal num2 = this.GetUpdatePriceValue(this.goodsList[i].price.Value, this.goodsList[i].member_price.Value);
-                this.goodsList[i].price = new decimal?(num2);
-                this.proxyList[i].ModifyValue = num2.ToString();
+                decimal newPrice = this.GetUpdatePriceValue(this.goodsList[i].price.Value, this.goodsList[i].member_price.Value);
+                this.goodsList[i].price = newPrice;
+                this.proxyList[i].ModifyValue = newPrice.ToString();
             }
         }
 
@@ -1438,17 +1436,17 @@ namespace QuaveTro.Main
         {
             for (int i = 0; i < this.itemList.Count; i++)
             {
-                string str = this.GetUpdatePriceValue(decimal.Parse(this.itemList[i].Price), this.itemList[i].MemberPrice).ToString();
+                string newPrice = this.GetUpdatePriceValue(decimal.Parse(this.itemList[i].Price), this.itemList[i].MemberPrice).ToString();
                 // Item.Price is a string. An item counts as changed only when the new value's
                 // string form differs from the stored string, and unchanged rows keep an empty
                 // ModifyValue.
-                if (!str.Equals(this.itemList[i].Price))
+                if (!newPrice.Equals(this.itemList[i].Price))
                 {
-                    this.itemList[i].Price = str;
+                    this.itemList[i].Price = newPrice;
                     this.itemList[i].EditFlag = EditFlagEx.ToLocalString(EditFlag.修改);
-                    this.proxyList[i].ModifyValue = str;
+                    this.proxyList[i].ModifyValue = newPrice;
                     TaoBaoItem taoBaoItemByNumIid = this.taobaoItemProvider.GetTaoBaoItemByNumIid(this.itemList[i].NumIid);
-                    taoBaoItemByNumIid.price = str;
+                    taoBaoItemByNumIid.price = newPrice;
                     this.SetTaoBaoItemEditFlag(taoBaoItemByNumIid);
                 }
             }
@@ -1497,7 +1495,7 @@ namespace QuaveTro.Main
             }
         }
 
-        private bool UpdateSotck()
+        private bool UpdateStock()
         {
             switch (this.editOption)
             {
@@ -1588,25 +1586,25 @@ namespace QuaveTro.Main
             }
             if (this.radioNewData.Checked)
             {
-                DateTime time2 = this.dateEditNew.DateTime;
+                DateTime newDate = this.dateEditNew.DateTime;
                 // Without the time box, the date editor's own DateTime is written in full,
                 // including whatever time of day it holds.
                 if (!this.checkTime.Checked)
                 {
-                    return time2.ToString("yyyy-MM-dd HH:mm:ss");
+                    return newDate.ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 // checkEvery is only consulted after checkTime, so a checked but disabled
                 // checkEvery has no effect while checkTime is off.
-                DateTime time3 = this.timeEditNew.Time;
+                DateTime newTime = this.timeEditNew.Time;
                 if (!this.checkEvery.Checked)
                 {
-                    return (time2.ToString("yyyy-MM-dd ") + time3.ToString("HH:mm:ss"));
+                    return (newDate.ToString("yyyy-MM-dd ") + newTime.ToString("HH:mm:ss"));
                 }
-                decimal num = this.spinEditEvery.Value;
+                decimal interval = this.spinEditEvery.Value;
                 // An interval of zero gives every item the same date and time.
-                if (num == 0M)
+                if (interval == 0M)
                 {
-                    return (time2.ToString("yyyy-MM-dd ") + time3.ToString("HH:mm:ss"));
+                    return (newDate.ToString("yyyy-MM-dd ") + newTime.ToString("HH:mm:ss"));
                 }
                 // Staggers items by their position. For example, with a time of 09:00, an interval
                 // of 30 and minutes selected, the item at index 3 gets 09:00 plus 90 minutes,
@@ -1615,35 +1613,34 @@ namespace QuaveTro.Main
                 switch (this.cmbEvery.SelectedIndex)
                 {
                     case 0:
-                        return time2.Date.Add(time3.TimeOfDay).AddMinutes(((double)(index * num))).ToString("yyyy-MM-dd HH:mm:ss");
+                        return newDate.Date.Add(newTime.TimeOfDay).AddMinutes(((double)(index * interval))).ToString("yyyy-MM-dd HH:mm:ss");
 
                     case 1:
-                        return time2.Date.Add(time3.TimeOfDay).AddHours(((double)(index * num))).ToString("yyyy-MM-dd HH:mm:ss");
+                        return newDate.Date.Add(newTime.TimeOfDay).AddHours(((double)(index * interval))).ToString("yyyy-MM-dd HH:mm:ss");
 
                     case 2:
                     {
                         // Days move the date and keep the time. For example, every 2 days puts the
                         // item at index 3 six days after the chosen date.
-                        time2 = time2.AddDays(((double)(index * num)));
-                        return (time2.ToString("yyyy-MM-dd ") + time3.ToString("HH:mm:ss"));
+                        newDate = newDate.AddDays(((double)(index * interval)));
+                        return (newDate.ToString("yyyy-MM-dd ") + newTime.ToString("HH:mm:ss"));
                     }
                 }
-                return (time2.ToString("yyyy-MM-dd ") + time3.ToString("HH:mm:ss"));
+                return (newDate.ToString("yyyy-MM-dd ") + newTime.ToString("HH:mm:ss"));
             }
             if (this.radioFormula.Checked)
             {
-                decimal num2 = this.spinEditCalc.Value;
+                decimal days = this.spinEditCalc.Value;
                 // Index 0 adds the spin value in days to each item's own time and keeps its time
                 // of day. For example, 3 moves every item three days later. Index 1 subtracts the
                 // same amount. Any other selection only reformats the time.
                 if (this.cmbCalc.SelectedIndex == 0)
                 {
-                    DateTime time4 = time.AddDays(((double)num2));
-                    return time4.ToString("yyyy-MM-dd HH:mm:ss");
+                    return time.AddDays(((double)days)).ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 if (this.cmbCalc.SelectedIndex == 1)
                 {
-                    return time.AddDays((-1.0 * ((double)num2))).ToString("yyyy-MM-dd HH:mm:ss");
+                    return time.AddDays((-1.0 * ((double)days))).ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 return time.ToString("yyyy-MM-dd HH:mm:ss");
             }
