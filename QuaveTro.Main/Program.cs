@@ -17,7 +17,7 @@ namespace QuaveTro.Main
             {
                 // When another copy is running, Application.Exit here has no message loop to end,
                 // so Main simply returns after the notice.
-                if (ApplicationIsRuned())
+                if (ApplicationIsRunning())
                 {
                     XtraMessageBox.Show("抓抓已经运行了:)", "温馨提示");
                     Application.Exit();
@@ -71,14 +71,11 @@ namespace QuaveTro.Main
             // Only the first inner exception's message is kept; deeper inner exceptions are
             // dropped.
             string innerExceptionStr = exp.InnerException == null ? string.Empty : exp.InnerException.Message;
-            string str="";
-            str = string.Format(
+            return string.Format(
                 "异常信息:{0}\r\nInnerException信息:{1}\r\n帮助文件链接:{2}\r\n导致错误的应用程序或对象的名称:{3}\r\n堆栈信息:{4}\r\n引发异常的方法:{5}", 
                 exp.Message, innerExceptionStr, exp.HelpLink, exp.Source, exp.StackTrace, exp.TargetSite);
-
-            return str;
         }
-        private static bool ApplicationIsRuned()
+        private static bool ApplicationIsRunning()
         {
             string applicationName = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
             AppLog.Write(applicationName,QuaveTro.Common.LogType.Warn, "");
