@@ -210,7 +210,7 @@ namespace QuaveTro.Main
 
                 if (userLoginFail.ContainsKey(request.User))
                 {
-                    userLoginFail[request.User] = userLoginFail[request.User] + 1; ;
+                    userLoginFail[request.User] = userLoginFail[request.User] + 1;
                 }
                 else
                 {
