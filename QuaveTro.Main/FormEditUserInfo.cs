@@ -131,8 +131,8 @@ namespace QuaveTro.Main
             request.Session = user.Session;
             ApiClient.BeldeVanApi.ApiClient apiClient = new ApiClient.BeldeVanApi.ApiClient();
             byte[] postBytes = apiClient.GetParaBytes(request, "1.2");
-            string his = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(13) + Convert.ToChar(10);
-            this.webBrowser1.Navigate(UrlAddress.BeldeVanApiUrl, "", postBytes, his);
+            string headers = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(13) + Convert.ToChar(10);
+            this.webBrowser1.Navigate(UrlAddress.BeldeVanApiUrl, "", postBytes, headers);
         }
 
         private void jdLogin(string url)
@@ -140,7 +140,6 @@ namespace QuaveTro.Main
             this.labelControl1.Visible = false;
             this.webBrowser1.Visible = true;
             this.webBrowser1.Url = new Uri(url);
-            FormEditUserInfo Temp = this;
             webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(delegate(object sender, WebBrowserDocumentCompletedEventArgs e)
             {
                 string url_s = e.Url.ToString();
@@ -152,9 +151,9 @@ namespace QuaveTro.Main
                     {
                         // One tick: the timer goes, and a form that is closed already is left alone.
                         timer_sign.Dispose();
-                        if (Temp.IsDisposed)
+                        if (this.IsDisposed)
                             return;
-                        Temp.BeginInvoke(new Action(() =>
+                        this.BeginInvoke(new Action(() =>
                         {
                             this.Close();
                         }));
@@ -169,7 +168,6 @@ namespace QuaveTro.Main
             this.labelControl1.Visible = false;
             this.webBrowser1.Visible = true;
             this.webBrowser1.Url = new Uri(url);
-            FormEditUserInfo Temp = this;
             webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(delegate(object sender, WebBrowserDocumentCompletedEventArgs e)
             {
                 string url_s = e.Url.ToString();
@@ -182,9 +180,9 @@ namespace QuaveTro.Main
                     {
                         // One tick: the timer goes, and a form that is closed already is left alone.
                         timer_sign.Dispose();
-                        if (Temp.IsDisposed)
+                        if (this.IsDisposed)
                             return;
-                        Temp.BeginInvoke(new Action(() =>
+                        this.BeginInvoke(new Action(() =>
                         {
                             this.Close();
                         }));
@@ -198,9 +196,9 @@ namespace QuaveTro.Main
         {
             ApiClient.BeldeVanApi.Domain.UserSigninInfo user = FormBase.CurrentUser.UserInfo;
             string post_string = string.Format(@"u={0}&s={1}&o={2}", user.UserId, user.Session, value);
-            string his = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(13) + Convert.ToChar(10);
+            string headers = "Content-Type: application/x-www-form-urlencoded" + Convert.ToChar(13) + Convert.ToChar(10);
             byte[] postBytes = System.Text.Encoding.UTF8.GetBytes(post_string);
-            this.webBrowser1.Navigate(UrlAddress.OrderUrl, "", postBytes, his);
+            this.webBrowser1.Navigate(UrlAddress.OrderUrl, "", postBytes, headers);
         }
 
         private delegate void CreateIE(string url, byte[] postData, string vHeader);//创建对象返回的格式
@@ -341,11 +339,11 @@ namespace QuaveTro.Main
             {
                 QuaveTro.Common.AppLog.WriteLog("\r\n比较成功:" + (e.Url.AbsoluteUri).ToLower() + " 和 " + UrlAddress.TaoBaoLoginCallBackUrl.ToLower(), "");
                 QuaveTro.Common.AppLog.WriteLog("\r\n调试结果是有callbackAddress:" + ((e.Url.AbsoluteUri).ToLower().Contains("callbackAddress".ToLower())).ToString(), "");
-                string retusult = webBrowser1.Document.All[0].InnerText;
+                string result = webBrowser1.Document.All[0].InnerText;
                 ApiClient.Parse.JsonParser<ApiClient.BeldeVanApi.Domain.ThirdPartyLoginInfo> oJsonParser = new ApiClient.Parse.JsonParser<ApiClient.BeldeVanApi.Domain.ThirdPartyLoginInfo>();
-                ApiClient.BeldeVanApi.Domain.ThirdPartyLoginInfo O = oJsonParser.Parse(retusult);
+                ApiClient.BeldeVanApi.Domain.ThirdPartyLoginInfo loginInfo = oJsonParser.Parse(result);
 
-                FormBase.CurrentTaobaoUserInfo = O;
+                FormBase.CurrentTaobaoUserInfo = loginInfo;
                 this.Close();
             }
             else {
