@@ -47,10 +47,10 @@ namespace QuaveTro.Main
                 case "查询结果":
                     // Search results come from the not-uploaded list when that was the searched
                     // category, and from the recycle bin otherwise.
-                    if (searchKeyCategorySotck == "未上传至店铺的宝贝")
-                        this.gridControlStock.DataSource = goodsInfoListStock.Where(model => model.delete_flag != 1 && model.title.Contains(searchKeyWordsSotck)).ToList();
+                    if (searchKeyCategoryStock == "未上传至店铺的宝贝")
+                        this.gridControlStock.DataSource = goodsInfoListStock.Where(model => model.delete_flag != 1 && model.title.Contains(searchKeyWordsStock)).ToList();
                     else
-                        this.gridControlStock.DataSource = goodsInfoListStock.Where(model => model.delete_flag == 1 && model.title.Contains(searchKeyWordsSotck)).ToList();
+                        this.gridControlStock.DataSource = goodsInfoListStock.Where(model => model.delete_flag == 1 && model.title.Contains(searchKeyWordsStock)).ToList();
                     break;
                 default:
                     break;
@@ -66,7 +66,7 @@ namespace QuaveTro.Main
             selectedNodeStock.ExpandAll();
         }
 
-        private List<Good> SelecedGoods()
+        private List<Good> SelectedGoods()
         {
             List<Good> selectedGoods = new List<Good>();
             // Walks the view's data rows, so sorting and filtering in the grid decide which goods
@@ -85,7 +85,7 @@ namespace QuaveTro.Main
 
         private void BatchEditStock(string editOption)
         {
-            var goodsInfoList = SelecedGoods();
+            var goodsInfoList = SelectedGoods();
             FormBatchEdit formBatchEdit = null;
             switch (editOption)
             {
@@ -146,7 +146,7 @@ namespace QuaveTro.Main
                     {
                         // Drawn checked only when every row is selected. An empty grid always
                         // shows unchecked.
-                        if (selectedCountSotck == gv.DataRowCount && gv.DataRowCount > 0)
+                        if (selectedCountStock == gv.DataRowCount && gv.DataRowCount > 0)
                             DrawCheckBox(e, CheckEditStock, true);
                         else
                             DrawCheckBox(e, CheckEditStock, false);
@@ -208,15 +208,15 @@ namespace QuaveTro.Main
         /// </summary>
         private bool CheckedColCount(GridView gridView)
         {
-            selectedCountSotck = 0;
+            selectedCountStock = 0;
             selectedCountOnLine = 0;
             int count = 0;
             switch (gridView.Tag.ToString())
             {
                 case "stock":
                     List<Good> goodList = gridView.DataSource as List<Good>;
-                    selectedCountSotck = goodList.Where(g => g.SelectFlag == true).Count();
-                    count = selectedCountSotck;
+                    selectedCountStock = goodList.Where(g => g.SelectFlag == true).Count();
+                    count = selectedCountStock;
                     break;
                 case "onLine":
                     List<TS.Domain.Item> onlineItems = gridView.DataSource as List<TS.Domain.Item>;
@@ -247,7 +247,7 @@ namespace QuaveTro.Main
         /// </summary>
         void AllCheckedState(GridControl gc, DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info)
         {
-            selectedCountSotck = 0;
+            selectedCountStock = 0;
             selectedCountOnLine = 0;
             Point pt = new Point();
             GridView gridView = gc.MainView as GridView;
@@ -265,9 +265,9 @@ namespace QuaveTro.Main
                             // The counter is the number of rows selected so far and stays 0 while
                             // clearing, which keeps it in step with the header drawing.
                             if (checkedState)
-                                selectedCountSotck = i + 1;
+                                selectedCountStock = i + 1;
                             else
-                                selectedCountSotck = 0;
+                                selectedCountStock = 0;
                             gdInfo.SelectFlag = checkedState;
                             break;
                         case "onLine":

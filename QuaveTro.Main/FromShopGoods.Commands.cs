@@ -171,12 +171,12 @@ namespace QuaveTro.Main
                 // it must be set before RemoveAll runs.
                 deleteNumIids = deleteForm.processNumIids;
                 //删除列表里的宝贝
-                allSaleItems.RemoveAll(DeleteItemDege);
+                allSaleItems.RemoveAll(IsDeletedItem);
             }
             deleteForm.Dispose();
         }
 
-        private static bool DeleteItemDege(Item item)
+        private static bool IsDeletedItem(Item item)
         {
             // Matches only ids wrapped in commas, so processNumIids must hold a comma-led and
             // comma-ended list such as ",101,205,"; otherwise id 10 would also match inside 101
@@ -447,7 +447,7 @@ namespace QuaveTro.Main
         }
         #endregion
         //批量编辑
-        private void BatchEditOnlie(string editOption)
+        private void BatchEditOnline(string editOption)
         {
             List<Item> itemList = GetSelectedItems();
             FormBatchEdit formBatchEdit = null;
@@ -581,23 +581,23 @@ namespace QuaveTro.Main
             FormSearchBox from = new FormSearchBox("stock");
             if (from.ShowDialog() == DialogResult.OK)
             {
-                searchKeyCategorySotck = from.Category;
-                searchKeyWordsSotck = from.KeyWords;
+                searchKeyCategoryStock = from.Category;
+                searchKeyWordsStock = from.KeyWords;
                 // Looks at the last root node so the "查询结果" node is appended only once.
                 string nodeValue = treeListStock.Nodes[treeListStock.Nodes.Count - 1].GetValue(0).ToString();
-                if (!string.IsNullOrEmpty(searchKeyCategorySotck) && nodeValue != "查询结果")
+                if (!string.IsNullOrEmpty(searchKeyCategoryStock) && nodeValue != "查询结果")
                 {
                     treeListStock.AppendNode(new object[] { "查询结果" }, -1);
                 }
                 // delete_flag 1 means the good sits in the recycle bin; this category lists goods
                 // not in it, every other category searches the bin.
-                if (searchKeyCategorySotck == "未上传至店铺的宝贝")
+                if (searchKeyCategoryStock == "未上传至店铺的宝贝")
                 {
-                    gridControlStock.DataSource = goodsInfoListStock.Where(model => model.delete_flag != 1 && model.title.Contains(searchKeyWordsSotck)).ToList();
+                    gridControlStock.DataSource = goodsInfoListStock.Where(model => model.delete_flag != 1 && model.title.Contains(searchKeyWordsStock)).ToList();
                 }
                 else
                 {
-                    gridControlStock.DataSource = goodsInfoListStock.Where(model => model.delete_flag == 1 && model.title.Contains(searchKeyWordsSotck)).ToList();
+                    gridControlStock.DataSource = goodsInfoListStock.Where(model => model.delete_flag == 1 && model.title.Contains(searchKeyWordsStock)).ToList();
                 }
 
             }
@@ -616,14 +616,14 @@ namespace QuaveTro.Main
             }
             else if (handler.StartsWith("online_"))
             {
-                BatchEditOnlie(handler);
+                BatchEditOnline(handler);
             }
         }
         #endregion
         #region 上传宝贝
         private void barUploadStock_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            UpLoadGoods(SelecedGoods());
+            UpLoadGoods(SelectedGoods());
             BindGridDataStock();
         }
 

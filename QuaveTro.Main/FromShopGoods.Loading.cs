@@ -145,21 +145,21 @@ namespace QuaveTro.Main
             req.SupplierId = currentUser.SupplierId;
             req.StartTime = packageTime;
             req.EndTime = currTime;
-            var packageList = apiClient.DoExecute<PackageListInfo>(req, "1.2");
+            var packageListInfo = apiClient.DoExecute<PackageListInfo>(req, "1.2");
             // A fresh package list is requested for the span from the last download time until
             // now and stored locally; the list below comes from local storage.
-            if (FormBase.CheckReLogin(packageList))
+            if (FormBase.CheckReLogin(packageListInfo))
             {
                 return;
             }
-            if (packageList != null && packageList.Result == "success" && packageInfo.Add(packageList.Packages, int.Parse(currentUser.SupplierId)))
+            if (packageListInfo != null && packageListInfo.Result == "success" && packageInfo.Add(packageListInfo.Packages, int.Parse(currentUser.SupplierId)))
             {
                 IniHelper.WriteToIni("downPackgeTime", "downTime", currTime);
             }
 
             new PackageInfoProvider();
-            packgeList = packageInfo.GetPackageInfo();
-            foreach (Package package in packgeList.ToList<Package>())
+            packageList = packageInfo.GetPackageInfo();
+            foreach (Package package in packageList.ToList<Package>())
             {
                 // The package id becomes the item's value, and the download handler later parses
                 // it back with int.Parse.
@@ -169,7 +169,7 @@ namespace QuaveTro.Main
             }
             // Download and upload share one switch, both driven by whether any local package
             // exists.
-            if (packgeList.Count<Package>() > 0)
+            if (packageList.Count<Package>() > 0)
             {
                 this.btnDown.Enabled = true;
                 this.btnUpLoad.Enabled = true;
@@ -189,7 +189,7 @@ namespace QuaveTro.Main
         /// </summary>
         private void IniStock()
         {
-            var query = from a in packgeList
+            var query = from a in packageList
                         select new { a.month };
 
             // Months are made distinct and sorted newest first, and each gets one child node
@@ -202,7 +202,7 @@ namespace QuaveTro.Main
             foreach (var item in yearList.ToList())
             {
                 var child = treeListStock.AppendNode(new object[]{ item.month }, rootNode.Id);
-                var lisfOfYear = from mm in packgeList.AsEnumerable()
+                var lisfOfYear = from mm in packageList.AsEnumerable()
                                  where mm.month == item.month
                                  select new {mm.fileName,package_id = mm.package_id.Value.ToString()};
                 foreach (var package in lisfOfYear.ToList())

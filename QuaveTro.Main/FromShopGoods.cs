@@ -35,12 +35,12 @@ namespace QuaveTro.Main
 
         #region 仓库中的商品
 
-        int selectedCountSotck = 0;//已选中的数量(当前页)
-        string searchKeyWordsSotck = string.Empty;
-        string searchKeyCategorySotck = string.Empty;
+        int selectedCountStock = 0;//已选中的数量(当前页)
+        string searchKeyWordsStock = string.Empty;
+        string searchKeyCategoryStock = string.Empty;
         DevExpress.XtraTreeList.Nodes.TreeListNode selectedNodeStock;
         QuaveTro.DAL.PackageInfoProvider packageInfo = new PackageInfoProvider();
-        System.Linq.IQueryable<QuaveTro.DAL.Package> packgeList;
+        System.Linq.IQueryable<QuaveTro.DAL.Package> packageList;
         QuaveTro.DAL.GoodInfoProvider goodsInfoProviderStock = new GoodInfoProvider();
         System.Linq.IQueryable<QuaveTro.DAL.Good> goodsInfoListStock;
 
