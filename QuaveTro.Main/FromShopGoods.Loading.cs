@@ -53,7 +53,7 @@ namespace QuaveTro.Main
                 type = item.Type,
                 valid_thru = item.ValidThru,
                 taobao_nick = FormBase.CurrentTaobaoUserInfo.UserInfo.UserNick,
-                member_price = new decimal?(item.MemberPrice),
+                member_price = item.MemberPrice,
                 edited_Field = item.EditedField
             };
             // Skus are copied only when the item has any, so an item with none leaves
@@ -194,24 +194,24 @@ namespace QuaveTro.Main
 
             // Months are made distinct and sorted newest first, and each gets one child node
             // holding its packages.
-            var yearList = from t in query.Distinct()
+            var monthList = from t in query.Distinct()
                            orderby t.month descending
                            select t;
 
             TreeListNode rootNode = treeListStock.Nodes[0];
-            foreach (var item in yearList.ToList())
+            foreach (var item in monthList.ToList())
             {
                 var child = treeListStock.AppendNode(new object[]{ item.month }, rootNode.Id);
-                var lisfOfYear = from mm in packageList.AsEnumerable()
+                var packagesOfMonth = from mm in packageList.AsEnumerable()
                                  where mm.month == item.month
                                  select new {mm.fileName,package_id = mm.package_id.Value.ToString()};
-                foreach (var package in lisfOfYear.ToList())
+                foreach (var package in packagesOfMonth.ToList())
                 {
-                    var nn = treeListStock.AppendNode(new object[] { package.fileName}, child.Id);
+                    var packageNode = treeListStock.AppendNode(new object[] { package.fileName}, child.Id);
 
                     // The node keeps the package id as a string in Tag, while its caption shows
                     // the file name.
-                    nn.Tag = package.package_id;
+                    packageNode.Tag = package.package_id;
                 }
             }
             goodsInfoListStock = goodsInfoProviderStock.GetGoodsInfo();
@@ -236,7 +236,7 @@ namespace QuaveTro.Main
             // goodsInfoListStock; the names set in the loop show up because both passes yield the
             // same Good objects.
             var query = goodsInfoListStock.Where(model => model.delete_flag != 1);
-            Postage p;
+            Postage postage;
             foreach (var goodStock in query.ToList<Good>())
             {
                 //根据包邮ID获取该条形记录包邮名称
@@ -245,10 +245,10 @@ namespace QuaveTro.Main
                     // postage_id is copied into a long before the lookup; an id with no matching
                     // template keeps whatever postage_name the row already had.
                     long postage_id = long.Parse(goodStock.postage_id.ToString());
-                    p = postageList.Where(p1 => p1.PostageId == postage_id).FirstOrDefault();
-                    if (p != null && postage_id == p.PostageId)
+                    postage = postageList.Where(t => t.PostageId == postage_id).FirstOrDefault();
+                    if (postage != null && postage_id == postage.PostageId)
                     {
-                        goodStock.postage_name = p.Name; 
+                        goodStock.postage_name = postage.Name; 
                     }
                 }
                 //according seller_cids to get seller_names
@@ -411,13 +411,13 @@ namespace QuaveTro.Main
                 // SellerCids.
                 child.Tag = item.Cid;
 
-                var childNode = from t in sellerCatList
+                var childCats = from t in sellerCatList
                                 where t.ParentCid == item.Cid
                                 select t;
-                foreach (var element in childNode.ToList<SellerCat>())
+                foreach (var element in childCats.ToList<SellerCat>())
                 {
-                    var nn = treeListOnLine.AppendNode(new object[] { element.Name}, child.Id);
-                    nn.Tag = element.Cid;
+                    var childCatNode = treeListOnLine.AppendNode(new object[] { element.Name}, child.Id);
+                    childCatNode.Tag = element.Cid;
                 }
             }
             if (parentCat.Count<SellerCat>() > 0)
@@ -437,20 +437,18 @@ namespace QuaveTro.Main
         /// <param name="node">节点信息</param>
         private void BindOnlineGoodsGrid(TreeListNode node)
         {
-            List<Item> sourceItems;
             if (node != null && node.Tag != null)
             {
                 // SellerCids is matched with the tag wrapped in commas, so the stored list must
                 // carry a leading and trailing comma; a cid of 12 then matches ",12," but not
                 // ",123,". An item whose only cid is unwrapped never matches.
-                sourceItems = allSaleItems.Where(t => (!string.IsNullOrEmpty(t.SellerCids)) && t.SellerCids.Contains("," + node.Tag.ToString() + ",")).ToList();
-                this.gridItems.DataSource = sourceItems;
+                this.gridItems.DataSource = allSaleItems.Where(t => (!string.IsNullOrEmpty(t.SellerCids)) && t.SellerCids.Contains("," + node.Tag.ToString() + ",")).ToList();
                 return;
             }
             // Only reached for nodes without a Tag, which are the fixed status nodes and the root.
             // Text that matches no case leaves itemList empty, so the grid is cleared rather than
             // kept.
-            string nodetext = ((object)node.GetValue(0)).ToString();
+            string nodetext = node.GetValue(0).ToString();
             List<Item> itemList = new List<Item>();
             switch (nodetext)
             {
@@ -522,27 +520,27 @@ namespace QuaveTro.Main
         /// </summary>
         private List<Item> GetNameRepeat()
         {
-            List<Item> t = new List<Item>();
+            List<Item> repeatedItems = new List<Item>();
 
             // On-sale and in-stock items are pooled, so a title shared by one listed item and one
             // stocked item counts as a duplicate. Titles are compared exactly, including case and
             // spacing.
-            IEnumerable<Item> s = allSaleItems.Concat(allInventoryItems);
-            var rr = from a in s
+            IEnumerable<Item> allItems = allSaleItems.Concat(allInventoryItems);
+            var repeatedGroups = from a in allItems
                      group a by a.Title into b
                      where b.Count() > 1
                      select b;
             // Each group holding more than one item is added whole, so every copy of a repeated
             // title shows in the grid, with copies of a title kept together.
-            foreach (var i in rr.ToList())
+            foreach (var i in repeatedGroups.ToList())
             {
                 foreach (var j in i.ToList())
                 {
-                    t.Add(j);
+                    repeatedItems.Add(j);
                 }
             }
 
-            return t;
+            return repeatedItems;
         }
 
         private void ckl_package_SelectedIndexChanged(object sender, EventArgs e)

@@ -267,8 +267,8 @@ namespace QuaveTro.Main
             // overwrites local edits. An empty grid loads directly.
             if (gridViewOnLine.RowCount > 0)
             {
-                var reult = XtraMessageBox.Show("如果下载更新，将会覆盖本地修改，确认要下载吗？", "提示", System.Windows.Forms.MessageBoxButtons.OKCancel);
-                if (reult == System.Windows.Forms.DialogResult.OK)
+                var result = XtraMessageBox.Show("如果下载更新，将会覆盖本地修改，确认要下载吗？", "提示", System.Windows.Forms.MessageBoxButtons.OKCancel);
+                if (result == System.Windows.Forms.DialogResult.OK)
                 {
                     BindTaoBaoItems();
                 }
@@ -359,9 +359,9 @@ namespace QuaveTro.Main
             }
             // Each ID of the comma list must equal a category's Cid, and names come out in
             // sellerCatList order rather than the order of sellerCids.
-            var temp = sellerCatList.Where(t => sellerCids.Split(',').Contains(t.Cid.ToString()));
+            var matchedCats = sellerCatList.Where(t => sellerCids.Split(',').Contains(t.Cid.ToString()));
             StringBuilder sb = new StringBuilder();
-            foreach (var item in temp.ToList())
+            foreach (var item in matchedCats.ToList())
             {
                 sb.Append(item.Name + ",");
             }
@@ -407,7 +407,7 @@ namespace QuaveTro.Main
                     if (rsp.IsError)
                         throw new Exception(rsp.ErrMsg);
                     int count = 0;
-                    itemCount = (long)rsp.TotalResults;
+                    itemCount = rsp.TotalResults;
                     showCount += rsp.Items.Count;
                     foreach (var item in rsp.Items)
                     {
@@ -441,20 +441,20 @@ namespace QuaveTro.Main
                 }
             }
 
-            ItemsListGetRequest req1 = new ItemsListGetRequest();
+            ItemsListGetRequest detailReq = new ItemsListGetRequest();
             // Detail fields are fetched in batches of at most MAX_DETAIL_PAGE_SIZE IDs per call. A
             // failed or refused batch is logged and ends the download with its error, so no list
             // that lacks its items is stored or shown.
-            req1.Fields = "detail_url,num_iid,title,type,cid,seller_cids,num,valid_thru,list_time,delist_time,price,post_fee,express_fee,ems_fee,freight_payer,has_showcase,approve_status,postage_id,outer_id,sku.properties,sku.price";
+            detailReq.Fields = "detail_url,num_iid,title,type,cid,seller_cids,num,valid_thru,list_time,delist_time,price,post_fee,express_fee,ems_fee,freight_payer,has_showcase,approve_status,postage_id,outer_id,sku.properties,sku.price";
             foreach (var item in listNumIids)
             {
                 try
                 {
-                    req1.NumIids = item;
-                    ItemsListGetResponse rsp1 = client.Execute<ItemsListGetResponse>(req1, FormBase.CurrentTaobaoUserInfo.UserInfo.Session);
-                    if (rsp1.IsError)
-                        throw new Exception(rsp1.ErrMsg);
-                    allSaleItems.AddRange(rsp1.Items);
+                    detailReq.NumIids = item;
+                    ItemsListGetResponse detailRsp = client.Execute<ItemsListGetResponse>(detailReq, FormBase.CurrentTaobaoUserInfo.UserInfo.Session);
+                    if (detailRsp.IsError)
+                        throw new Exception(detailRsp.ErrMsg);
+                    allSaleItems.AddRange(detailRsp.Items);
                 }
                 catch (Exception ex)
                 {
@@ -477,10 +477,10 @@ namespace QuaveTro.Main
             req.Fields = "num_iid";
             req.PageSize = MAX_PAGE_SIZE;
             ItemsInventoryGetResponse rsp = null;
-            string[] inventoryCount = new string[] { "regular_shelved", "never_on_shelf", "sold_out", "off_shelf", "for_shelved", "violation_off_shelf" };
-            for (int i = 0; i < inventoryCount.Length; i++)
+            string[] banners = new string[] { "regular_shelved", "never_on_shelf", "sold_out", "off_shelf", "for_shelved", "violation_off_shelf" };
+            for (int i = 0; i < banners.Length; i++)
             {
-                req.Banner = inventoryCount[i];
+                req.Banner = banners[i];
                 int pageNo = 1;
                 int showCount = 0;
                 itemCount = 0;
@@ -502,7 +502,7 @@ namespace QuaveTro.Main
                         if (rsp.IsError)
                             throw new Exception(rsp.ErrMsg);
                         int count = 0;
-                        itemCount = (long)rsp.TotalResults;
+                        itemCount = rsp.TotalResults;
                         showCount += rsp.Items.Count;
                         foreach (var item in rsp.Items)
                         {
@@ -530,41 +530,41 @@ namespace QuaveTro.Main
                     }
                 }
 
-                ItemsListGetRequest req1 = new ItemsListGetRequest();
-                req1.Fields = "detail_url,num_iid,title,type,cid,seller_cids,num,valid_thru,list_time,delist_time,price,post_fee,express_fee,ems_fee,freight_payer,has_showcase,approve_status,postage_id,outer_id,sku.properties,sku.price";
+                ItemsListGetRequest detailReq = new ItemsListGetRequest();
+                detailReq.Fields = "detail_url,num_iid,title,type,cid,seller_cids,num,valid_thru,list_time,delist_time,price,post_fee,express_fee,ems_fee,freight_payer,has_showcase,approve_status,postage_id,outer_id,sku.properties,sku.price";
                 foreach (var item in listNumIids)
                 {
                     try
                     {
-                        req1.NumIids = item;
-                        ItemsListGetResponse rsp1 = client.Execute<ItemsListGetResponse>(req1, FormBase.CurrentTaobaoUserInfo.UserInfo.Session);
-                        if (rsp1.IsError)
-                            throw new Exception(rsp1.ErrMsg);
-                        foreach (var invertoryItem in rsp1.Items)
+                        detailReq.NumIids = item;
+                        ItemsListGetResponse detailRsp = client.Execute<ItemsListGetResponse>(detailReq, FormBase.CurrentTaobaoUserInfo.UserInfo.Session);
+                        if (detailRsp.IsError)
+                            throw new Exception(detailRsp.ErrMsg);
+                        foreach (var inventoryItem in detailRsp.Items)
                         {
-                            bool isExsit = false;
+                            bool isExist = false;
                             // The first banner cannot overlap an earlier one, so the duplicate
                             // search only starts from the second banner on.
                             if (i > 0)
                             {
-                                var temp = allInventoryItems.Where(t => t.NumIid == invertoryItem.NumIid).FirstOrDefault();
-                                if (temp != null)
+                                var existing = allInventoryItems.Where(t => t.NumIid == inventoryItem.NumIid).FirstOrDefault();
+                                if (existing != null)
                                 {
                                     // An item found under several banners keeps one entry, and its
                                     // Banner is built from comma-wrapped names. For example,
                                     // ",sold_out," followed by off_shelf gives
                                     // ",sold_out,,off_shelf,". A substring test on ",name,"
                                     // matches any banner it holds.
-                                    temp.Banner = temp.Banner + "," + inventoryCount[i] + ",";
-                                    isExsit = true;
+                                    existing.Banner = existing.Banner + "," + banners[i] + ",";
+                                    isExist = true;
                                 }
                             }
-                            if (!isExsit)
+                            if (!isExist)
                             {
                                 // Comma-wrapping the banner name lets a later match append further
                                 // banners in the same form.
-                                invertoryItem.Banner = "," + inventoryCount[i] + ",";
-                                allInventoryItems.Add(invertoryItem);
+                                inventoryItem.Banner = "," + banners[i] + ",";
+                                allInventoryItems.Add(inventoryItem);
                             }
                         }
                     }
