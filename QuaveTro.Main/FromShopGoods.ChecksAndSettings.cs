@@ -20,8 +20,8 @@ namespace QuaveTro.Main
     {
         void BindGridDataStock()
         {
-            string txtBalue = selectedNodeStock.GetValue(0).ToString();
-            switch (txtBalue)
+            string txtValue = selectedNodeStock.GetValue(0).ToString();
+            switch (txtValue)
             {
                 case "未上传至店铺的宝贝":
                     this.gridControlStock.DataSource = goodsInfoListStock.Where(model => model.delete_flag != 1).ToList();
@@ -237,8 +237,7 @@ namespace QuaveTro.Main
         private void gridItems_Click(object sender, EventArgs e)
         {
             GridControl gc = sender as GridControl;
-            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = null;
-            AllCheckedState(gc, info);
+            AllCheckedState(gc, null);
         }
 
         /// <summary>
@@ -249,10 +248,8 @@ namespace QuaveTro.Main
         {
             selectedCountStock = 0;
             selectedCountOnLine = 0;
-            Point pt = new Point();
             GridView gridView = gc.MainView as GridView;
-            pt = gc.PointToClient(Control.MousePosition);
-            info = gridView.CalcHitInfo(pt);
+            info = gridView.CalcHitInfo(gc.PointToClient(Control.MousePosition));
             if (ReferenceEquals(info.Column, gridView.Columns[0]))
             {
                 bool checkedState = CheckedColCount(gridView);
@@ -271,12 +268,12 @@ namespace QuaveTro.Main
                             gdInfo.SelectFlag = checkedState;
                             break;
                         case "onLine":
-                            var gdInfo2 = gridView.GetRow(i) as TS.Domain.Item;
+                            var onlineItem = gridView.GetRow(i) as TS.Domain.Item;
                             if (checkedState)
                                 selectedCountOnLine = i + 1;
                             else
                                 selectedCountOnLine = 0;
-                            gdInfo2.CheckFlag = checkedState;
+                            onlineItem.CheckFlag = checkedState;
                             break;
                         default:
                             break;
@@ -295,16 +292,16 @@ namespace QuaveTro.Main
             TS.Response.TimeGetResponse timegetRsp = client.Execute(timeReq);
 
             var time = timegetRsp.Time;
-            DateTime yesterday;
+            DateTime serverTime;
             // Without a server time that parses, the local clock is used.
-            if (!DateTime.TryParse(time, out yesterday))
-                yesterday = DateTime.Now;
+            if (!DateTime.TryParse(time, out serverTime))
+                serverTime = DateTime.Now;
             int hours = (int)unDetecthours.Value;
 
             // The cutoff uses the marketplace server time, not the local clock. With server time
             // 12:00 and 24 hours, only goods listed before 12:00 the previous day are checked, and
             // newer listings are skipped.
-            DateTime detectTime = yesterday.AddHours(-1 * hours);
+            DateTime detectTime = serverTime.AddHours(-1 * hours);
             TS.Request.ItemsSearchRequest req = new Top.Api.Request.ItemsSearchRequest();
             TS.Response.ItemsSearchResponse rsp = new Top.Api.Response.ItemsSearchResponse();
             req.Fields = "num_iid,title,nick,pic_url,cid,price,type,delist_time,post_fee,score,volume";

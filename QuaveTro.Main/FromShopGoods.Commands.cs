@@ -29,7 +29,7 @@ namespace QuaveTro.Main
             // the menu click counts as checked in the loop below.
             gridViewOnLine.CloseEditor();
             gridViewOnLine.UpdateCurrentRow();
-            bool hasSelectdRow = false;
+            bool hasEditedRow = false;
             for (int i = 0; i < gridViewOnLine.DataRowCount; i++)
             {
                 // The check cell is compared as the text "True", so it must hold a bool; a null
@@ -112,7 +112,7 @@ namespace QuaveTro.Main
                     if (editFlag)
                     {
                         SetGridViewCellValue(i, "EditFlag", "green");
-                        hasSelectdRow = true;
+                        hasEditedRow = true;
                         if (itemModel != null)
                         {
                             itemModel.edit_flag = "green";
@@ -122,14 +122,14 @@ namespace QuaveTro.Main
             }
 
             //保存修改
-            if (hasSelectdRow)
+            if (hasEditedRow)
             {
                 taobaoItemProvider.Update();
             }
         }
-        private void SetGridViewCellValue(int rowHandler, string fieldName, object _value)
+        private void SetGridViewCellValue(int rowHandle, string fieldName, object value)
         {
-            this.gridViewOnLine.SetRowCellValue(rowHandler, fieldName, _value);
+            this.gridViewOnLine.SetRowCellValue(rowHandle, fieldName, value);
         }
         #endregion
         private void gridViewOnLine_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
@@ -578,11 +578,11 @@ namespace QuaveTro.Main
 
         private void barSearchStock_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormSearchBox from = new FormSearchBox("stock");
-            if (from.ShowDialog() == DialogResult.OK)
+            FormSearchBox formSearchBox = new FormSearchBox("stock");
+            if (formSearchBox.ShowDialog() == DialogResult.OK)
             {
-                searchKeyCategoryStock = from.Category;
-                searchKeyWordsStock = from.KeyWords;
+                searchKeyCategoryStock = formSearchBox.Category;
+                searchKeyWordsStock = formSearchBox.KeyWords;
                 // Looks at the last root node so the "查询结果" node is appended only once.
                 string nodeValue = treeListStock.Nodes[treeListStock.Nodes.Count - 1].GetValue(0).ToString();
                 if (!string.IsNullOrEmpty(searchKeyCategoryStock) && nodeValue != "查询结果")
@@ -691,9 +691,9 @@ namespace QuaveTro.Main
                 // The first column of the stock view is taken as the checkbox column.
                 DevExpress.XtraGrid.Columns.GridColumn gc = columnView.Columns[0];
                 object obj = columnView.GetRow(i);
-                bool hasSelectdRow = Convert.ToBoolean(columnView.GetRowCellValue(i, gc));
+                bool rowSelected = Convert.ToBoolean(columnView.GetRowCellValue(i, gc));
 
-                if (hasSelectdRow)//True 代表此行已经选中（选择的是复选框）
+                if (rowSelected)//True 代表此行已经选中（选择的是复选框）
                 {
                     Good itemModel = columnView.GetRow(i) as Good;
                     switch (editMode)
