@@ -20,7 +20,7 @@ namespace QuaveTro.Main
         /// <summary>
         /// 选中的店铺类目名称，逗号分隔
         /// </summary>
-        public StringBuilder sb = new StringBuilder();
+        public StringBuilder sbNames = new StringBuilder();
         public string selectArea = string.Empty;
         private string mode;
 
@@ -69,7 +69,7 @@ namespace QuaveTro.Main
                 foreach (CheckedListBoxItem item in this.ckl_cats.CheckedItems)
                 {
                     this.sbCids.Append("," + item.Value);
-                    this.sb.Append((this.sb.Length > 0 ? "," : "") + item.Description);
+                    this.sbNames.Append((this.sbNames.Length > 0 ? "," : "") + item.Description);
                 }
                 if (this.sbCids.Length > 0)
                 {

@@ -221,7 +221,7 @@ namespace QuaveTro.Main
                     // Each pick from FormArea is added as a new entry, with the category ids as Id
                     // and the names as Name, and then selected. Repeated picks accumulate in the
                     // list.
-                    MyComBoxItem item = new MyComBoxItem(area.sbCids.ToString(), area.sb.ToString());
+                    MyComBoxItem item = new MyComBoxItem(area.sbCids.ToString(), area.sbNames.ToString());
                     this.cmbShopCat.Properties.Items.Add(item);
                     this.cmbShopCat.SelectedIndex = this.cmbShopCat.Properties.Items.Count - 1;
                 }

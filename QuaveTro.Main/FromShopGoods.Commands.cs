@@ -232,7 +232,7 @@ namespace QuaveTro.Main
                     TaoBaoItem model = taobaoItemProvider.GetTaoBaoItemByNumIid(itemModel.NumIid);
                     model.edit_flag = itemModel.EditFlag = "green";
                     model.seller_cids = itemModel.SellerCids = areaForm.sbCids.ToString();
-                    model.seller_cid_names = itemModel.SellerCidNames = areaForm.sb.ToString();
+                    model.seller_cid_names = itemModel.SellerCidNames = areaForm.sbNames.ToString();
                     taobaoItemProvider.Update();
                 }
                 areaForm.Dispose();
@@ -533,7 +533,7 @@ namespace QuaveTro.Main
                 {
                     good.EditFlag = 1;
                     good.seller_cids = areaForm.sbCids.ToString();
-                    good.seller_names = areaForm.sb.ToString();
+                    good.seller_names = areaForm.sbNames.ToString();
                     DBProvider.Instance.SaveChanges();
                 }
                 areaForm.Dispose();
